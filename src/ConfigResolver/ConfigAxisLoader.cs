@@ -2,7 +2,6 @@ using ConfigResolver.DataStruct;
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel;
-using System.Runtime.Remoting.Messaging;
 using MwFramework.Device;
 
 namespace ConfigResolver

@@ -335,5 +335,14 @@ namespace ConfigResolver
             res2.SetParam = (p) => res1.SetParam(!p);
             return res2;
         }
+
+        public override CardCMD ResolveArrStateNegBool(List<string> prev_str, int arrIndex, List<string> propertyName, string showName)
+        {
+            var res1 = ResolveArrState<bool>(prev_str, arrIndex, propertyName, showName) as CardCMD<bool>;
+            var res2 = ResolveArrState<bool>(prev_str, arrIndex, propertyName, showName) as CardCMD<bool>;
+            res2.GetParam = () => !res1.GetParam();
+            res2.SetParam = (p) => res1.SetParam(!p);
+            return res2;
+        }
     }
 }
