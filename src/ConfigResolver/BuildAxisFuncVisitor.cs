@@ -238,22 +238,22 @@ namespace ConfigResolver
             }
             switch (Visit(context.pattern()))
             {
-                case CardConfigParser.PulseOnOffOn:
+                case CardConfigParser.NPPULSE:
                     action = CardAction.PulseOnOffOn;
                     break;
-                case CardConfigParser.PulseOffOnOff:
+                case CardConfigParser.PNPULSE:
                     action = CardAction.PulseOffOnOff;
                     break;
-                case CardConfigParser.PulseOnOff:
+                case CardConfigParser.PPULSE:
                     action = CardAction.PulseOnOff;
                     break;
-                case CardConfigParser.PulseOffOn:
+                case CardConfigParser.NPULSE:
                     action = CardAction.PulseOffOn;
                     break;
-                case CardConfigParser.Up:
+                case CardConfigParser.UP:
                     action = CardAction.Up;
                     break;
-                case CardConfigParser.Down:
+                case CardConfigParser.DOWN:
                     action = CardAction.Down;
                     break;
                 default:
@@ -289,22 +289,22 @@ namespace ConfigResolver
             }
             switch (Visit(context.pattern()))
             {
-                case CardConfigParser.PulseOnOffOn:
+                case CardConfigParser.NPPULSE:
                     action = CardAction.PulseOnOffOn;
                     break;
-                case CardConfigParser.PulseOffOnOff:
+                case CardConfigParser.PNPULSE:
                     action = CardAction.PulseOffOnOff;
                     break;
-                case CardConfigParser.PulseOnOff:
+                case CardConfigParser.PPULSE:
                     action = CardAction.PulseOnOff;
                     break;
-                case CardConfigParser.PulseOffOn:
+                case CardConfigParser.NPULSE:
                     action = CardAction.PulseOffOn;
                     break;
-                case CardConfigParser.Up:
+                case CardConfigParser.UP:
                     action = CardAction.Up;
                     break;
-                case CardConfigParser.Down:
+                case CardConfigParser.DOWN:
                     action = CardAction.Down;
                     break;
                 default:

@@ -97,40 +97,40 @@ namespace ConfigResolver
             string generalType;
             switch (pattern)
             {
-                case CardConfigLexer.BOOL:
+                case CardConfigLexer.BOOL_TYPE:
                     generalType = nameof(Boolean);
                     break;
-                case CardConfigLexer.BOOL_NEGATIVE:
+                case CardConfigLexer.NEG_BOOL_TYPE:
                     generalType = nameof(Boolean) + "_neg";
                     break;
-                case CardConfigLexer.DOUBLE:
+                case CardConfigLexer.DOUBLE_TYPE:
                     generalType = nameof(Double);
                     break;
-                case CardConfigLexer.FLOAT:
+                case CardConfigLexer.FLOAT_TYPE:
                     generalType = nameof(Single);
                     break;
-                case CardConfigLexer.BYTE:
+                case CardConfigLexer.BYTE_TYPE:
                     generalType = nameof(Byte);
                     break;
-                case CardConfigLexer.CHAR:
+                case CardConfigLexer.CHAR_TYPE:
                     generalType = nameof(Char);
                     break;
-                case CardConfigLexer.SHORT:
+                case CardConfigLexer.SHORT_TYPE:
                     generalType = nameof(Int16);
                     break;
-                case CardConfigLexer.INT:
+                case CardConfigLexer.INT_TYPE:
                     generalType = nameof(Int32);
                     break;
-                case CardConfigLexer.UINT64:
+                case CardConfigLexer.ULONG_TYPE:
                     generalType = nameof(UInt64);
                     break;
-                case CardConfigLexer.UINT16:
+                case CardConfigLexer.USHORT_TYPE:
                     generalType = nameof(UInt16);
                     break;
-                case CardConfigLexer.UINT32:
+                case CardConfigLexer.UINT_TYPE:
                     generalType = nameof(UInt32);
                     break;
-                case CardConfigLexer.LONG:
+                case CardConfigLexer.LONG_TYPE:
                     generalType = nameof(Int64);
                     break;
                 default:
@@ -190,40 +190,40 @@ namespace ConfigResolver
             string generalType;
             switch (pattern)
             {
-                case CardConfigLexer.BOOL:
+                case CardConfigLexer.BOOL_TYPE:
                     generalType = nameof(Boolean);
                     break;
-                case CardConfigLexer.BOOL_NEGATIVE:
+                case CardConfigLexer.NEG_BOOL_TYPE:
                     generalType = nameof(Boolean) + "_neg";
                     break;
-                case CardConfigLexer.DOUBLE:
+                case CardConfigLexer.DOUBLE_TYPE:
                     generalType = nameof(Double);
                     break;
-                case CardConfigLexer.FLOAT:
+                case CardConfigLexer.FLOAT_TYPE:
                     generalType = nameof(Single);
                     break;
-                case CardConfigLexer.BYTE:
+                case CardConfigLexer.BYTE_TYPE:
                     generalType = nameof(Byte);
                     break;
-                case CardConfigLexer.CHAR:
+                case CardConfigLexer.CHAR_TYPE:
                     generalType = nameof(Char);
                     break;
-                case CardConfigLexer.UINT16:
+                case CardConfigLexer.USHORT_TYPE:
                     generalType = nameof(UInt16);
                     break;
-                case CardConfigLexer.UINT32:
+                case CardConfigLexer.UINT_TYPE:
                     generalType = nameof(UInt32);
                     break;
-                case CardConfigLexer.UINT64:
+                case CardConfigLexer.ULONG_TYPE:
                     generalType = nameof(UInt64);
                     break;
-                case CardConfigLexer.SHORT:
+                case CardConfigLexer.SHORT_TYPE:
                     generalType = nameof(Int16);
                     break;
-                case CardConfigLexer.INT:
+                case CardConfigLexer.INT_TYPE:
                     generalType = nameof(Int32);
                     break;
-                case CardConfigLexer.LONG:
+                case CardConfigLexer.LONG_TYPE:
                     generalType = nameof(Int64);
                     break;
                 default:
