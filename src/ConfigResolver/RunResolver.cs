@@ -342,11 +342,12 @@ namespace ConfigResolver
                     syntaxError = configErrListener.SyntaxErrorInfo;
                     parseResult = testCardIO.ParseInfo;
                     parseError = testCardIO.ErrorInfo;
-                    if (RunListener(cardIndex))
+                    foreach (var ioitem in build.ConfigIODict)
                     {
-                        ConfigIOHelper.IOs[cardIndex].IOInit();
-                        return true;
+                        ioitem.Value.IOInit();
+                        ConfigIOHelper.IOs[ioitem.Key] = new ConfigIO(ioitem.Value);
                     }
+                    return true;
                 }
                 else
                 {
