@@ -350,7 +350,7 @@ namespace ConfigResolver
                 prev_string_dots.AddRange((List<string>)dots);
                
             }
-            var func_name = context.STRING().GetText();
+            var func_name = context.STRING()?.GetText();
             if (func_name != null)
             {
                 module_stack.Clear();
@@ -375,7 +375,7 @@ namespace ConfigResolver
             }
             else
             {
-                var mdl = context.INT().GetText();
+                var mdl = context.INT()?.GetText();
                 if (mdl != null)
                 {
                     var index = Convert.ToInt32(mdl);
@@ -391,7 +391,7 @@ namespace ConfigResolver
                         if (param.Count != 1)
                             throw new Exception();
                         cartesian_dict.Clear();
-                        cartesian_dict.Add(mdl, param[0].ToString());
+                        cartesian_dict.Add(obligate, param[0].ToString());
                         foreach (var dot in context.function())
                             Visit(dot);
                     }

@@ -452,7 +452,7 @@ namespace ConfigResolver
 		public IOParam GetIOByName(string ioName)
 		{
 			if (IODict.ContainsKey(ioName)) return IODict[ioName];
-			return null;
+			return IODict.Values.FirstOrDefault(p => p.IOName == ioName);
 		}
 
 		public IEnumerator<IOParam> GetEnumerator()

@@ -1413,7 +1413,7 @@ namespace ConfigResolver {
 
             var guid = Guid.NewGuid().ToString();
             var cmdName = Guid.NewGuid().ToString();
-            var stateName = Guid.NewGuid().ToString();
+            var stateName = cmdName;
 
             CardCMD cmd = null;
             IOParam stateParameter = null;

@@ -125,7 +125,7 @@ namespace ConfigResolver
         public ConfigPos ReadPosConfig()
         {
 
-            ConfigPos backVal = new ConfigPos(cardIndex, 0);
+            ConfigPos backVal = new ConfigPos(cardIndex, (int)DataStruct.CardType.Acs);
             string value_address = "";
             string cmd_address = "";
             string state_address = "";
@@ -165,6 +165,7 @@ namespace ConfigResolver
                             throw new Exception("轴号数据类型错误");
                         }
                         content.AxisID = axisID;
+                        backVal.AxisCount = Math.Max(backVal.AxisCount, axisID + 1);
 
                         if (!Int32.TryParse(dataStrArray[3].Trim(), out Int32 index))
                         {

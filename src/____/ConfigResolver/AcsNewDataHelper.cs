@@ -116,7 +116,11 @@ Expression.Call(indexParameterExpr, acsSETVAL_MI, Expression.Constant(propertyNa
 
         public override CardCMD ResolveArrStateNegBool(List<string> prev_str, int arrIndex, List<string> propertyName, string showName)
         {
-            throw new NotImplementedException();
+            var res1 = ResolveArrState<bool>(prev_str, arrIndex, propertyName, showName) as CardCMD<bool>;
+            var res2 = ResolveArrState<bool>(prev_str, arrIndex, propertyName, showName) as CardCMD<bool>;
+            res2.GetParam = () => !res1.GetParam();
+            res2.SetParam = (p) => res1.SetParam(!p);
+            return res2;
         }
 
         public override CardCMD ResolveState<T>(List<string> prev_str, List<string> propertyName, string showName)
@@ -207,7 +211,11 @@ Expression.Call(indexParameterExpr, acsSETVAL_MI, Expression.Constant(propertyNa
 
         public override CardCMD ResolveStateNegBool(List<string> prev_str, List<string> propertyName, string showName)
         {
-            throw new NotImplementedException();
+            var res1 = ResolveState<bool>(prev_str, propertyName, showName) as CardCMD<bool>;
+            var res2 = ResolveState<bool>(prev_str, propertyName, showName) as CardCMD<bool>;
+            res2.GetParam = () => !res1.GetParam();
+            res2.SetParam = (p) => res1.SetParam(!p);
+            return res2;
         }
     }
 }
