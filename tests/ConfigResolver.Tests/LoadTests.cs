@@ -56,7 +56,7 @@ namespace ConfigResolver.Tests
 
             Scripts.ClearAlarms();
             Assert.True(RunResolver.OmronInitS(33, typeof(Model<V1>), Scripts.Read("sample_v1.cfg")));
-            Assert.True(CommandsManager.SetValue(33, "State_Pause", true));
+            Assert.True(CommandsManager.SetValue(33, "MachinePause", true));
             Assert.True(model.Pause);
 
             // 卡类型不符
@@ -91,8 +91,7 @@ namespace ConfigResolver.Tests
             Scripts.ClearAlarms();
             Assert.True(RunResolver.OmronInitSeparateServo(37, typeof(Model<Servo>), Scripts.Temp(Scripts.V2(37))));
             var axis = Model<Servo>.Client.Machine.Axes[1];
-            var writes = new List<string>();
-            axis.PropertyChanged += (s, e) => writes.Add($"{e.PropertyName}={axis.ReadPropertyByName(e.PropertyName)}");
+            var writes = axis.Record();
             var loader = new ConfigAxisLoader(37);
             Assert.True(loader.Servo(1, false));
             Assert.True(loader.Servo(1, true));

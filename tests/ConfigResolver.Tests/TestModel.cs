@@ -21,6 +21,16 @@ namespace ConfigResolver.Tests
         public void WriteVariable(string name, object value) => WritePropertyByName(name, value);
 
         public object ReadVariable(string name) => ReadPropertyByName(name);
+
+        /// <summary>
+        /// 记录之后每次写入的“属性=值”
+        /// </summary>
+        public List<string> Record()
+        {
+            var log = new List<string>();
+            PropertyChanged += (s, e) => log.Add($"{e.PropertyName}={ReadPropertyByName(e.PropertyName)}");
+            return log;
+        }
     }
 
     public class Machine : Holder
@@ -31,8 +41,6 @@ namespace ConfigResolver.Tests
         public bool In1 { get; set; }
         public bool In2 { get; set; }
         public bool Out0 { get; set; }
-        public bool OutA { get; set; }
-        public bool InB { get; set; }
         public double F0 { get; set; }
         public double F1 { get; set; }
         public double FA { get; set; }

@@ -29,6 +29,10 @@ namespace ConfigResolver
 
         public IEnumerable<IOParam> GetGroupByIndex(int index) => handle.GetGroupByIndex(index);
 
+        public IHierarchical<IONode> GetTree(string groupName) => handle.GetTree(groupName);
+
+        public IEnumerable<IHierarchical<IONode>> GetTrees() => handle.GetTrees();
+
         public IEnumerator<IOParam> GetEnumerator()
         {
             return handle.GetEnumerator();

@@ -438,8 +438,8 @@ namespace ConfigResolver {
                 CardCommanderDict[cardIndex].CmdDict[$"ActualPosition_{axisID}"] = cmd;
                 cmd = cardHelper.ResolveArrState<float>(axisStateStringDot.Select(p => p.PropertyName).ToList(), axisID, new List<string> { "ActVel" }, $"ActualVelocity_{axisID}");
                 CardCommanderDict[cardIndex].CmdDict[$"ActualVelocity_{axisID}"] = cmd;
-                cmd = cardHelper.ResolveArrState<float>(axisStateStringDot.Select(p => p.PropertyName).ToList(), axisID, new List<string> { "ActTrq" }, $"Force_{axisID}");
-                CardCommanderDict[cardIndex].CmdDict[$"Force_{axisID}"] = cmd;
+                cmd = cardHelper.ResolveArrState<float>(axisStateStringDot.Select(p => p.PropertyName).ToList(), axisID, new List<string> { "ActTrq" }, $"ActualForce_{axisID}");
+                CardCommanderDict[cardIndex].CmdDict[$"ActualForce_{axisID}"] = cmd;
                 cmd = cardHelper.ResolveArrState<long>(axisStateStringDot.Select(p => p.PropertyName).ToList(), axisID, new List<string> { "ErrCode" }, $"ErrorCode_{axisID}");
                 CardCommanderDict[cardIndex].CmdDict[$"ErrorCode_{axisID}"] = cmd;
                 cmd = cardHelper.ResolveArrState<bool>(axisStateStringDot.Select(p => p.PropertyName).ToList(), axisID, new List<string> { "ServoOn" }, $"IsServo_{axisID}");
@@ -599,10 +599,10 @@ namespace ConfigResolver {
         public override object VisitAlarm_modules([NotNull] CardConfigV2Parser.Alarm_modulesContext context) {
             if (context.alarmMode != null) {
                 if (context.alarmMode.Type == CardConfigV2Lexer.Warning) {
-                    alarmMode = true;
+                    alarmMode = false;
                 }
                 else if (context.alarmMode.Type == CardConfigV2Lexer.Alarm) {
-                    alarmMode = false;
+                    alarmMode = true;
                 }
             }
             foreach (var item in context.alarm_cmd()) {
