@@ -267,6 +267,21 @@ namespace ConfigResolver
 					case "Double":
 						io_ = new ConfigIOParam<Double>(cardIndex, io);
 						break;
+					case "Byte":
+						io_ = new ConfigIOParam<Byte>(cardIndex, io);
+						break;
+					case "Char":
+						io_ = new ConfigIOParam<Char>(cardIndex, io);
+						break;
+					case "UInt16":
+						io_ = new ConfigIOParam<UInt16>(cardIndex, io);
+						break;
+					case "UInt32":
+						io_ = new ConfigIOParam<UInt32>(cardIndex, io);
+						break;
+					case "UInt64":
+						io_ = new ConfigIOParam<UInt64>(cardIndex, io);
+						break;
 					case "Boolean_neg":
 						io_ = new ConfigIOParam<bool>(cardIndex, io);
 						break;
@@ -336,6 +351,7 @@ namespace ConfigResolver
 					ioDict.Add(io.IOName, io_);
 				if (!groupIODict.ContainsKey(io.GroupName))
 				{//不存在
+					GroupName.Add(io.GroupName);
 					groupIODict.Add(io.GroupName, new List<IOParam>());
 				}
 				groupIODict[io.GroupName].Add(io_);

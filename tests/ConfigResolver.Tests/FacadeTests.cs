@@ -179,8 +179,8 @@ namespace ConfigResolver.Tests
             // V2：Alarm 段填 Alarm2ID，Warning 段填 Warning2ID
             Scripts.ClearAlarms();
             Assert.True(RunResolver.EasyTestScriptV2(80, Scripts.V2(80), out _, out _, out _));
-            Assert.Equal(new Dictionary<string, long> { ["Alm900"] = 0, ["Alm901"] = 901, ["Alm902"] = 902 }, alarm.Alarm2ID);
-            Assert.Equal(new Dictionary<string, long> { ["Wrn950"] = 0 }, alarm.Warning2ID);
+            Assert.Equal(new Dictionary<string, long> { ["Alm900"] = 900, ["Alm901"] = 901, ["Alm902"] = 902 }, alarm.Alarm2ID);
+            Assert.Equal(new Dictionary<string, long> { ["Wrn950"] = 950 }, alarm.Warning2ID);
 
             // V1：Alarm、Warning 模块
             Scripts.ClearAlarms();
@@ -231,14 +231,14 @@ namespace ConfigResolver.Tests
             var v1 = "#CardType:Omron\n[Mode=Input, GroupName=Panel, GroupIndex=0] Client.Machine() {\n" +
                      "  Buttons() { bool Lamp (2, \"Y0.0\" -> LampState) : Out0  bool LampState (3, \"X0.1\") : In1 }\n}\n" +
                      "[Mode=Output, GroupName=Meters, GroupIndex=1] Client.Machine() {\n" +
-                     "  Values() { int Count (5, \"D100\") : N0  double Pressure (6, \"D200\") : F0 }\n}\n";
+                     "  Values() { int Count (5, \"D100\") : N0  double Pressure (6, \"D200\") : F0  byte Code (7, \"D300\") : B0 }\n}\n";
             Assert.True(RunResolver.OmronInitS(90, typeof(Model<Io1>), v1));
             var model = Model<Io1>.Client.Machine;
             var io = ConfigIOHelper.IOs[90];
 
-            Assert.Equal(new[] { "Lamp", "LampState", "Count", "Pressure" }, io.Select(p => p.IOName));
+            Assert.Equal(new[] { "Lamp", "LampState", "Count", "Pressure", "Code" }, io.Select(p => p.IOName));
             var lamp = (IOParam<bool>)io.GetIOByName("Lamp");
-            Assert.Equal(("Panel", "Buttons", "Y0.0", true), (lamp.GroupName, lamp.InnerGroup, lamp.Feature, lamp.CanSetValue));
+            Assert.Equal(("Panel", "Buttons", 0, "Y0.0", true), (lamp.GroupName, lamp.InnerGroup, lamp.InnerIndex, lamp.Feature, lamp.CanSetValue));
             var notified = new List<string>();
             lamp.PropertyChanged += (s, e) => notified.Add(e.PropertyName);
             lamp.Value = true;
@@ -249,9 +249,11 @@ namespace ConfigResolver.Tests
             Assert.Equal(new[] { "LampState" }, notified);
             model.N0 = 42;
             Assert.Equal(42, ((IOParam<int>)io.GetIOByName("Count")).Value);
+            model.B0 = 7;
+            Assert.Equal(7, ((IOParam<byte>)io.GetIOByName("Code")).Value);
             Assert.False(io.GetIOByName("Count").CanSetValue);
             Assert.Equal(1, io.GetGroupIndex("Meters"));
-            Assert.Equal(new[] { "Count", "Pressure" }, io.GetGroupByIndex(1).Select(p => p.IOName));
+            Assert.Equal(new[] { "Count", "Pressure", "Code" }, io.GetGroupByIndex(1).Select(p => p.IOName));
             Assert.Equal(new[] { "Lamp", "LampState" }, io.GetGroupByName("Panel").Select(p => p.IOName));
             Assert.Empty(io.GetGroupByName("None"));
             Assert.Throws<NotSupportedException>(() => io.GetTree("Panel"));

@@ -167,6 +167,7 @@ namespace ConfigResolver.Tests
             {
                 Assert.True(RunResolver.AcsInit(44, ioFile, posFile, out var err));
                 Assert.Equal("", err);
+                Assert.Equal(new[] { "Panel" }, ConfigIOHelper.IOs[44].GroupName);
 
                 var lamp = (IOParam<bool>)ConfigIOHelper.IOs[44].GetIOByName("Lamp");
                 Assert.True(lamp.CanSetValue);

@@ -47,6 +47,7 @@ namespace ConfigResolver.Tests
         public int N0 { get; set; }
         public int NA { get; set; }
         public int NB { get; set; }
+        public byte B0 { get; set; }
         public bool Alm0 { get; set; }
         public bool Alm1 { get; set; }
         public bool Alm2 { get; set; }

@@ -56,7 +56,7 @@ namespace ConfigResolver
         }
 
         string ioInnerGroupName;
-        int ioInnerGroupIndex = 0;
+        int ioInnerGroupIndex = -1;
         public override void EnterFunc([NotNull] CardConfigParser.FuncContext context)
         {
             ioInnerGroupName = context.STRING().GetText();

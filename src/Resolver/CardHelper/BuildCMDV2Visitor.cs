@@ -649,12 +649,12 @@ namespace ConfigResolver {
                 var cmd = cardHelper.ResolveState<double>(alarmStringDot.Select(p => p.PropertyName).ToList(), new List<string> { $"{alarmStringDot.Last().PropertyName}{srcid}" }, $"{alarmStringDot.Last().PropertyName}{tarid}");
                 CardCommanderDict[cardIndex].CmdDict[$"{alarmStringDot.Last().PropertyName}{tarid}"] = cmd;
 
-                ConfigAlarm.GetInstance().Alarm2ID.Add($"{alarmStringDot.Last().PropertyName}{tarid}", srcid);
+                ConfigAlarm.GetInstance().Alarm2ID.Add($"{alarmStringDot.Last().PropertyName}{tarid}", tarid);
             }
             else {
                 var cmd = cardHelper.ResolveState<double>(warningStringDot.Select(p => p.PropertyName).ToList(), new List<string> { $"{warningStringDot.Last().PropertyName}{srcid}" }, $"{warningStringDot.Last().PropertyName}{tarid}");
                 CardCommanderDict[cardIndex].CmdDict[$"{warningStringDot.Last().PropertyName}{tarid}"] = cmd;
-                ConfigAlarm.GetInstance().Warning2ID.Add($"{warningStringDot.Last().PropertyName}{tarid}", srcid);
+                ConfigAlarm.GetInstance().Warning2ID.Add($"{warningStringDot.Last().PropertyName}{tarid}", tarid);
             }
 
             return base.VisitAlarmSingleMapping(context);
