@@ -87,7 +87,7 @@ namespace ConfigResolver.Tests
             Assert.True(RunResolver.OmronInitScriptV2(36, typeof(Model<V2>), Scripts.V2(36)));
             Assert.True(CommandsManager.HasFunc(36, "RelativeMove_1"));
 
-            // 伺服开、关分开时 Servo 发脉冲（参数为 true 时发关）
+            // 伺服开、关分开时 Servo 发脉冲（参数为 true 时发开）
             Scripts.ClearAlarms();
             Assert.True(RunResolver.OmronInitSeparateServo(37, typeof(Model<Servo>), Scripts.Temp(Scripts.V2(37))));
             var axis = Model<Servo>.Client.Machine.Axes[1];
@@ -95,7 +95,7 @@ namespace ConfigResolver.Tests
             var loader = new ConfigAxisLoader(37);
             Assert.True(loader.Servo(1, false));
             Assert.True(loader.Servo(1, true));
-            Assert.Equal(new[] { "ServoOn_sw=True", "ServoOn_sw=False", "ServoOff_sw=True", "ServoOff_sw=False" }, writes);
+            Assert.Equal(new[] { "ServoOff_sw=True", "ServoOff_sw=False", "ServoOn_sw=True", "ServoOn_sw=False" }, writes);
             Assert.False(CommandsManager.HasCmd(37, "Servo_1"));
 
             // 点位模块需要 AxisID
@@ -122,6 +122,11 @@ namespace ConfigResolver.Tests
             Assert.True(CommandsManager.SetValue(40, "CMD_Reset", true));
             Assert.True(model.Reset);
 
+            // 每个轴绑定自己的元素
+            Scripts.ClearAlarms();
+            Assert.True(RunResolver.UmacInit(49, typeof(Model<Umac>), Scripts.Temp(Scripts.V2(49).Replace("negbool", "bool")), null, null));
+            AxesMoveApart(49, model);
+
             // UMAC 不支持取反的 bool
             Assert.Throws<NotSupportedException>(() => RunResolver.UmacInit(41, typeof(Model<Umac>), Scripts.Temp(string.Format(PanelScript, 41)), null, null));
         }
@@ -130,6 +135,9 @@ namespace ConfigResolver.Tests
         public void AcsV2Load()
         {
             Assert.True(RunResolver.AcsInit(42, typeof(Model<Acs>), Scripts.Temp(string.Format(PanelScript, 42))));
+            Scripts.ClearAlarms();
+            Assert.True(RunResolver.AcsInit(50, typeof(Model<Acs>), Scripts.Temp(Scripts.V2(50))));
+            AxesMoveApart(50, Model<Acs>.Client.Machine);
 
             var model = Model<Acs>.Client.Machine;
             var io = ConfigIOHelper.IOs[42];
@@ -142,6 +150,14 @@ namespace ConfigResolver.Tests
             var missing = string.Format(PanelScript, 43).Replace("(2)", "(9)");
             var ex = Assert.Throws<Exception>(() => RunResolver.AcsInitScriptV2(43, typeof(Model<Acs>), missing));
             Assert.Equal("In9解析错误", ex.Message);
+        }
+
+        static void AxesMoveApart(int cardIndex, Machine model)
+        {
+            var loader = new ConfigAxisLoader(cardIndex);
+            Assert.True(loader.AbsoluteMove(0, 12.5, 5, 1, 1, 0));
+            Assert.True(loader.AbsoluteMove(1, 80, 5, 1, 1, 0));
+            Assert.Equal((12.5f, 80f), (model.Axes[0].AbsPos, model.Axes[1].AbsPos));
         }
 
         [Fact]

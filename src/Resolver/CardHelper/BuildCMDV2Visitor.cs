@@ -2194,7 +2194,7 @@ namespace ConfigResolver {
                         throw new Exception(" 参数个数不对");
                     }
                     else {
-                        isOff = (bool)obj[0];
+                        isOff = !(bool)obj[0];
                     }
 
                     if (isOff) {
