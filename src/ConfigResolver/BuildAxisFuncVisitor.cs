@@ -128,6 +128,10 @@ namespace ConfigResolver
         {            
             return new List<int>() { Convert.ToInt32(context.INT().GetText()) };
         }
+        public override object VisitPosVarParam1([NotNull] CardConfigParser.PosVarParam1Context context)
+        {
+            return Convert.ToInt32(context.INT().GetText());
+        }
         public override object VisitSingleParam([NotNull] CardConfigParser.SingleParamContext context)
         {
             var paramName = context.STRING().GetText();

@@ -39,7 +39,7 @@ namespace ConfigResolver
         }
         public static CardFunc GetFunc(int cardIndex, string cmd_str)
         {
-            if (CardCommands.ContainsKey(cardIndex))
+            if (CardCommands.ContainsKey(cardIndex) && CardCommands[cardIndex].FuncDict.ContainsKey(cmd_str))
             {
                 return CardCommands[cardIndex].FuncDict[cmd_str];
             } else return null;

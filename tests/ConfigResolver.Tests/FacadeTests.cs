@@ -92,7 +92,8 @@ namespace ConfigResolver.Tests
             // V1 脚本定义的步进与连续运动
             var v1 = "#CardType:Omron\n[Mode=AxisControl] Client.Machine.Axes(0) {\n" +
                      "  StepPositive() { double Step : IncPos  PulseOnOff StepGo : IncMove_sw }\n" +
-                     "  ContinuousAbsMove() { double AbsVel : Vel  double A : Acc  double D : Dec  double J : Jerk  Nop }\n}\n";
+                     "  ContinuousAbsMove() { double AbsVel : Vel  double A : Acc  double D : Dec  double J : Jerk  Nop }\n" +
+                     "  AbsoluteMove() { double P : AbsPos  PulseOnOff Go (30) : AbsMove_sw }\n}\n";
             Assert.True(RunResolver.OmronInitS(61, typeof(Model<StepAxes>), v1));
             var stepAxis = Model<StepAxes>.Client.Machine.Axes[0];
             var stepLoader = new ConfigAxisLoader(61);
@@ -100,6 +101,10 @@ namespace ConfigResolver.Tests
             Assert.True(stepLoader.ContinuousAbsMove(0, 9, 1, 2, 3, 4));
             Assert.Equal((2.5f, 9f, 1f, 2f, 3f), (stepAxis.IncPos, stepAxis.Vel, stepAxis.Acc, stepAxis.Dec, stepAxis.Jerk));
             Assert.False(stepLoader.StepNegative(0, 1));
+            // 语句的延时；卡上没有的函数
+            Assert.True(stepLoader.AbsoluteTriggerDelayGet(0, out delay));
+            Assert.Equal(30, delay);
+            Assert.False(stepLoader.RelativeTriggerDelayGet(0, out _));
         }
 
         [Fact]

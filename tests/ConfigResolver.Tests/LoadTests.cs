@@ -124,8 +124,8 @@ namespace ConfigResolver.Tests
 
             // 每个轴绑定自己的元素
             Scripts.ClearAlarms();
-            Assert.True(RunResolver.UmacInit(49, typeof(Model<Umac>), Scripts.Temp(Scripts.V2(49).Replace("negbool", "bool")), null, null));
-            AxesMoveApart(49, model);
+            Assert.True(RunResolver.UmacInit(56, typeof(Model<Umac>), Scripts.Temp(Scripts.V2(56).Replace("negbool", "bool")), null, null));
+            AxesMoveApart(56, model);
 
             // UMAC 不支持取反的 bool
             Assert.Throws<NotSupportedException>(() => RunResolver.UmacInit(41, typeof(Model<Umac>), Scripts.Temp(string.Format(PanelScript, 41)), null, null));
@@ -136,8 +136,8 @@ namespace ConfigResolver.Tests
         {
             Assert.True(RunResolver.AcsInit(42, typeof(Model<Acs>), Scripts.Temp(string.Format(PanelScript, 42))));
             Scripts.ClearAlarms();
-            Assert.True(RunResolver.AcsInit(50, typeof(Model<Acs>), Scripts.Temp(Scripts.V2(50))));
-            AxesMoveApart(50, Model<Acs>.Client.Machine);
+            Assert.True(RunResolver.AcsInit(57, typeof(Model<Acs>), Scripts.Temp(Scripts.V2(57))));
+            AxesMoveApart(57, Model<Acs>.Client.Machine);
 
             var model = Model<Acs>.Client.Machine;
             var io = ConfigIOHelper.IOs[42];
