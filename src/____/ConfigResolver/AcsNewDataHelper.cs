@@ -35,11 +35,7 @@ namespace ConfigResolver
 
         public override CardCMD ResolveArrStateNegBool(List<string> prev_str, int arrIndex, List<string> propertyName, string showName)
         {
-            var res1 = ResolveArrState<bool>(prev_str, arrIndex, propertyName, showName) as CardCMD<bool>;
-            var res2 = ResolveArrState<bool>(prev_str, arrIndex, propertyName, showName) as CardCMD<bool>;
-            res2.GetParam = () => !res1.GetParam();
-            res2.SetParam = (p) => res1.SetParam(!p);
-            return res2;
+            return new OmronDataHelper(CheckType, cardIndex).ResolveArrStateNegBool(prev_str, arrIndex, propertyName, showName);
         }
 
         public override CardCMD ResolveState<T>(List<string> prev_str, List<string> propertyName, string showName)
