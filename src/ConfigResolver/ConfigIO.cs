@@ -424,7 +424,7 @@ namespace ConfigResolver
 			var cmdTree = CmdTreeList.FirstOrDefault(p => p.Root.Current == groupName);
 			if (cmdTree != null)
 			{
-				return cmdTree.AsEnumerable().Where(p => p.IsLeaf).Select(p => IODict[p.Current]);
+				return cmdTree.AsEnumerable().Where(p => p.IsLeaf && IODict.ContainsKey(p.Current)).Select(p => IODict[p.Current]);
 			}
 			return Enumerable.Empty<IOParam>();
 		}

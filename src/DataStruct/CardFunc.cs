@@ -22,22 +22,24 @@ namespace ConfigResolver.DataStruct {
                     actions.Where(p => p == default(CardAction) ||
                                          p == CardAction.Nop).Count() != objs.Count())
                 {
-                    throw new System.Exception(del.First().ToString() + " 参数个数不对");
+                    throw new System.Exception(del.First()?.ToString() + " 参数个数不对");
                 }
 
                 lock (this) {
                     try {
+                        int arg = 0;
                         for (int i = 0; i < del.Count; i++) {
                             switch (actions[i]) {
                                 case CardAction.Nop:
+                                    arg++;
                                     break;
                                 case CardAction.Set:
 
-                                    del[i].Set(objs[i]);
+                                    del[i].Set(objs[arg++]);
                                     break;
                                 case CardAction.NegSet:
 
-                                    del[i].Set(objs[i]);
+                                    del[i].Set(objs[arg++]);
                                     break;
                                 case CardAction.Up:
 

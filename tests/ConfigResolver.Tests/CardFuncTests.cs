@@ -25,22 +25,23 @@ namespace ConfigResolver.Tests
             {
                 Recorder<double>("pos", log), null, Recorder<bool>("up", log), Recorder<bool>("down", log),
                 Recorder<bool>("p1", log), Recorder<bool>("p2", log), Recorder<bool>("p3", log), Recorder<bool>("p4", log),
+                Recorder<double>("lvl", log),
             };
             var actions = new List<CardAction>
             {
                 CardAction.Set, CardAction.Nop, CardAction.Up, CardAction.Down,
-                CardAction.PulseOnOff, CardAction.PulseOffOn, CardAction.PulseOnOffOn, CardAction.PulseOffOnOff,
+                CardAction.PulseOnOff, CardAction.PulseOffOn, CardAction.PulseOnOffOn, CardAction.PulseOffOnOff, CardAction.Set,
             };
             var func = new CardFunc(cmds, actions) { DelayTime = 7 };
 
-            Assert.True(func.CardFunction(12.5, null));
+            Assert.True(func.CardFunction(12.5, null, 0.6));   // 脉冲之后的 Set 取下一个参数
             Assert.Equal(new[]
             {
                 "pos=12.5", "up=True", "down=False",
                 "p1=True", "p1 wait 7", "p1=False",
                 "p2=False", "p2 wait 7", "p2=True",
                 "p3=True", "p3 wait 7", "p3=False", "p3 wait 7", "p3=True",
-                "p4=False", "p4 wait 7", "p4=True", "p4 wait 7", "p4=False",
+                "p4=False", "p4 wait 7", "p4=True", "p4 wait 7", "p4=False", "lvl=0.6",
             }, log);
         }
 
@@ -56,6 +57,10 @@ namespace ConfigResolver.Tests
             Assert.Contains("参数个数不对", ex.Message);
             Assert.Throws<Exception>(() => func.CardFunction(1.0, 2.0));
             Assert.Empty(log);
+            // 以 Nop 开头的函数同样报告参数个数
+            var home = new CardFunc(new List<CardCMD> { null, Recorder<bool>("go", log) },
+                                    new List<CardAction> { CardAction.Nop, CardAction.PulseOnOff });
+            Assert.Contains("参数个数不对", Assert.Throws<Exception>(() => home.CardFunction()).Message);
 
             // 命令写失败时函数返回 false
             var broken = new CardCMD<bool> { SetParam = v => throw new InvalidOperationException() };

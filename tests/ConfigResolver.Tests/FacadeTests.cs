@@ -265,11 +265,12 @@ namespace ConfigResolver.Tests
 
             // V2：IO 树
             Scripts.ClearAlarms();
-            Assert.True(RunResolver.OmronInitS(91, typeof(Model<Io2>), Scripts.V2(91)));
+            // 空的子组 Spare 不是 IO
+            Assert.True(RunResolver.OmronInitS(91, typeof(Model<Io2>), Scripts.V2(91).Replace("Values {", "Spare { }\n        Values {")));
             var io2 = ConfigIOHelper.IOs[91];
             var tree = io2.GetTree("Panel");
             var nodes = tree.AsEnumerable().ToList();
-            Assert.Equal(new[] { "Panel", "Buttons", "StartButton", "Lamp", "DoorClosed", "Values", "Pressure", "Count", "Total", "Flow", "Level" },
+            Assert.Equal(new[] { "Panel", "Buttons", "StartButton", "Lamp", "DoorClosed", "Spare", "Values", "Pressure", "Count", "Total", "Flow", "Level" },
                          nodes.Select(n => n.Current.CmdName));
             var door = nodes.Single(n => n.Current.CmdName == "DoorClosed");
             Assert.True(door.IsLeaf);
