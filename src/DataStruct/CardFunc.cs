@@ -20,6 +20,7 @@ namespace ConfigResolver.DataStruct {
                 // 检测参数个数是否匹配
                 if (del.Count != actions.Count ||
                     actions.Where(p => p == default(CardAction) ||
+                                         p == CardAction.NegSet ||
                                          p == CardAction.Nop).Count() != objs.Count())
                 {
                     throw new System.Exception(del.First()?.ToString() + " 参数个数不对");
@@ -39,7 +40,7 @@ namespace ConfigResolver.DataStruct {
                                     break;
                                 case CardAction.NegSet:
 
-                                    del[i].Set(objs[arg++]);
+                                    del[i].Set(!(bool)objs[arg++]);
                                     break;
                                 case CardAction.Up:
 

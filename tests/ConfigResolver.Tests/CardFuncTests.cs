@@ -25,23 +25,23 @@ namespace ConfigResolver.Tests
             {
                 Recorder<double>("pos", log), null, Recorder<bool>("up", log), Recorder<bool>("down", log),
                 Recorder<bool>("p1", log), Recorder<bool>("p2", log), Recorder<bool>("p3", log), Recorder<bool>("p4", log),
-                Recorder<double>("lvl", log),
+                Recorder<double>("lvl", log), Recorder<bool>("neg", log),
             };
             var actions = new List<CardAction>
             {
                 CardAction.Set, CardAction.Nop, CardAction.Up, CardAction.Down,
-                CardAction.PulseOnOff, CardAction.PulseOffOn, CardAction.PulseOnOffOn, CardAction.PulseOffOnOff, CardAction.Set,
+                CardAction.PulseOnOff, CardAction.PulseOffOn, CardAction.PulseOnOffOn, CardAction.PulseOffOnOff, CardAction.Set, CardAction.NegSet,
             };
             var func = new CardFunc(cmds, actions) { DelayTime = 7 };
 
-            Assert.True(func.CardFunction(12.5, null, 0.6));   // 脉冲之后的 Set 取下一个参数
+            Assert.True(func.CardFunction(12.5, null, 0.6, true));   // 脉冲之后的 Set 取下一个参数；NegSet 也占一个参数，写相反值
             Assert.Equal(new[]
             {
                 "pos=12.5", "up=True", "down=False",
                 "p1=True", "p1 wait 7", "p1=False",
                 "p2=False", "p2 wait 7", "p2=True",
                 "p3=True", "p3 wait 7", "p3=False", "p3 wait 7", "p3=True",
-                "p4=False", "p4 wait 7", "p4=True", "p4 wait 7", "p4=False", "lvl=0.6",
+                "p4=False", "p4 wait 7", "p4=True", "p4 wait 7", "p4=False", "lvl=0.6", "neg=False",
             }, log);
         }
 

@@ -67,6 +67,8 @@ namespace ConfigResolver.Tests
             Assert.True(loader.JogPositiveStop(0, 0, 0));
             Assert.True(loader.JogNegative(0, 10, 2));
             Assert.True(loader.JogNegativeStop(0, 0, 0));
+            Assert.True(loader.JogPositive(0, 10, 2));
+            Assert.True(CommandsManager.InvokeFunc(60, "JogStop_0", 0.0, 0.0));   // 正向点动中停止
             Assert.True(loader.AbsoluteMove(0, 50, 5, 1, 1, 0));
             Assert.True(loader.RelativeMove(0, -5, 5, 1, 1, 0));
             Assert.True(loader.Servo(0, true));
@@ -80,10 +82,11 @@ namespace ConfigResolver.Tests
                 "Home_sw=True", "Home_sw=False",
                 "JogVel=10", "JogAccDec=2", "JogFwd_sw=True", "JogFwd_sw=False",
                 "JogVel=10", "JogAccDec=2", "JogBwd_sw=True", "JogBwd_sw=False",
+                "JogVel=10", "JogAccDec=2", "JogFwd_sw=True", "JogVel=0", "JogAccDec=0", "JogBwd_sw=False", "JogFwd_sw=False",
                 "AbsPos=50", "Vel=5", "Acc=1", "Dec=1", "Jerk=0", "AbsMove_sw=True", "AbsMove_sw=False",
                 "IncPos=-5", "Vel=5", "Acc=1", "Dec=1", "Jerk=0", "IncMove_sw=True", "IncMove_sw=False",
                 "ServoOnOff_sw=True", "SoftLimBwd=-100", "SoftLimFwd=100",
-                "Stop_sw=True", "Stop_sw=False", "JogBwd_sw=False",
+                "Stop_sw=True", "Stop_sw=False", "JogBwd_sw=False", "JogFwd_sw=False",
                 "MoveDone=True", "MoveDone=False", "Reset_sw=True",
             }, writes);
             Assert.True(loader.AbsoluteTriggerDelayGet(0, out var delay));

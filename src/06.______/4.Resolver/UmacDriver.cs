@@ -38,7 +38,7 @@ namespace ConfigResolver
 
         private UmacDriver()
         {
-            this.consumingTask = new Task(() =>
+            this.consumingTask = new Task(consume = () =>
             {
                 foreach (var x in this.datas.GetConsumingEnumerable(this.token.Token))
                 {
@@ -54,6 +54,7 @@ namespace ConfigResolver
          /// </summary>
         BlockingCollection<IUmacCardCMD> datas { get; set; }
         Task consumingTask;
+        Action consume;
         CancellationTokenSource token;
         
         /// <summary>
@@ -81,10 +82,12 @@ namespace ConfigResolver
         {
             this.datas = new BlockingCollection<IUmacCardCMD>();
             token = new CancellationTokenSource();
-            if (consumingTask.Status != TaskStatus.Running)
+            //上一个任务读的是旧的集合，停止后不能再次启动，换一个新任务
+            if (consumingTask.Status != TaskStatus.Created)
             {
-                consumingTask.Start();
+                consumingTask = new Task(consume);
             }
+            consumingTask.Start();
             return true;
         }
 
@@ -174,7 +177,7 @@ namespace ConfigResolver
             }
             foreach (var x in CardCMDs)
             {
-                if (x != null) x.Response = response;
+                if (x != null && int.TryParse(response, out _)) x.Response = response;
             }
         }
 
@@ -232,10 +235,17 @@ namespace ConfigResolver
                         continue;
                     }
                     stopWatch.Restart();
-                    this.cardCommand.SendGroupCommand(this.readingList.Select(c => c.Command).ToList(),out List<string> result);
-                    for (int i = 0; i < this.readingList.Count; i++)
+                    try
                     {
-                        this.readingList[i].CheckIfChanged(result[i]);
+                        this.cardCommand.SendGroupCommand(this.readingList.Select(c => c.Command).ToList(),out List<string> result);
+                        for (int i = 0; i < this.readingList.Count; i++)
+                        {
+                            this.readingList[i].CheckIfChanged(result[i]);
+                        }
+                    }
+                    catch (Exception ex) when (!(ex is OperationCanceledException))
+                    {
+                        Console.WriteLine(ex.Message);
                     }
                     while (stopWatch.ElapsedMilliseconds < this.Interval)
                     {
@@ -252,7 +262,9 @@ namespace ConfigResolver
         public bool Start()
         {
             axisToken = new CancellationTokenSource();
-            axisTask.Start();
+            //任务只能运行一次：结束后换新任务，仍在运行则不重复启动
+            if (axisTask.IsCompleted) axisTask = new Task(ReadTask);
+            if (axisTask.Status == TaskStatus.Created) axisTask.Start();
             return true;
         }
 

@@ -480,8 +480,9 @@ namespace ConfigResolver {
                                                                                                             new List<CardAction> { CardAction.Nop, CardAction.Nop, CardAction.Down });
                 CardCommanderDict[cardIndex].FuncDict[$"JogStop_{axisID}"] = new CardFunc(new List<CardCMD> { CardCommanderDict[cardIndex].CmdDict[$"JogVelocity_{axisID}"],
                                                                                                         CardCommanderDict[cardIndex].CmdDict[$"JogAccelerate_{axisID}"],
-                                                                                                        CardCommanderDict[cardIndex].CmdDict[$"JogNegativeTrigger_{axisID}"] },
-                                                                                                        new List<CardAction> { CardAction.Set, CardAction.Set, CardAction.Down });
+                                                                                                        CardCommanderDict[cardIndex].CmdDict[$"JogNegativeTrigger_{axisID}"],
+                                                                                                        CardCommanderDict[cardIndex].CmdDict[$"JogPositiveTrigger_{axisID}"] },
+                                                                                                        new List<CardAction> { CardAction.Set, CardAction.Set, CardAction.Down, CardAction.Down });
 
 
                 CardCommanderDict[cardIndex].FuncDict[$"AbsoluteMove_{axisID}"] = new CardFunc(new List<CardCMD> { CardCommanderDict[cardIndex].CmdDict[$"Destination_{axisID}"],
@@ -514,8 +515,9 @@ namespace ConfigResolver {
                 CardCommanderDict[cardIndex].FuncDict[$"Reset_{axisID}"] = new CardFunc(new List<CardCMD> { CardCommanderDict[cardIndex].CmdDict[$"Reset_{axisID}"] },
                                                                                     new List<CardAction> { CardAction.Set });
                 CardCommanderDict[cardIndex].FuncDict[$"StopMove_{axisID}"] = new CardFunc(new List<CardCMD> { CardCommanderDict[cardIndex].CmdDict[$"Stop_{axisID}"],
-                                                                                                                    CardCommanderDict[cardIndex].CmdDict[$"JogNegativeTrigger_{axisID}"] },
-                                                                                                            new List<CardAction> { CardAction.PulseOnOff, CardAction.Down });
+                                                                                                                    CardCommanderDict[cardIndex].CmdDict[$"JogNegativeTrigger_{axisID}"],
+                                                                                                                    CardCommanderDict[cardIndex].CmdDict[$"JogPositiveTrigger_{axisID}"] },
+                                                                                                            new List<CardAction> { CardAction.PulseOnOff, CardAction.Down, CardAction.Down });
                 CardCommanderDict[cardIndex].FuncDict[$"SetMoveDone_{axisID}"] = new CardFunc(new List<CardCMD> { CardCommanderDict[cardIndex].CmdDict[$"MoveDone_{axisID}"] },
                                                                                     new List<CardAction> { CardAction.PulseOnOff });
             }
