@@ -174,10 +174,11 @@ namespace ConfigResolver
                     }
 
                 }
-            }
-            foreach (var x in CardCMDs)
-            {
-                if (x != null && int.TryParse(response, out _)) x.Response = response;
+                //只保存能解析的回复，下次比较时才不会出错
+                foreach (var x in CardCMDs)
+                {
+                    if (x != null) x.Response = response;
+                }
             }
         }
 
