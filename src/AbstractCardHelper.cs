@@ -23,82 +23,82 @@ namespace ConfigResolver
             CardCMD cmd = null;
             switch (pattern)
             {
-                case 25:
-                case 26:
-                case 27:
-                case 28:
-                case 29:
-                case 30:
-                case 41:
+                case CardConfigParser.NPPULSE:
+                case CardConfigParser.PNPULSE:
+                case CardConfigParser.PPULSE:
+                case CardConfigParser.NPULSE:
+                case CardConfigParser.UP:
+                case CardConfigParser.DOWN:
+                case CardConfigParser.BOOL_TYPE:
                     {
                         //同原始连接方式
                         cmd = this.ResolveState<Boolean>(prev_str, propertyName, showName);
 
                     }
                     break;
-                case 42:
+                case CardConfigParser.NEG_BOOL_TYPE:
                     {
                         cmd = this.ResolveStateNegBool(prev_str, propertyName, showName);
                     }
                     break;
-                case 31:
+                case CardConfigParser.BYTE_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveState<Byte>(prev_str, propertyName, showName);
                     }
                     break;
-                case 32:
+                case CardConfigParser.CHAR_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveState<Char>(prev_str, propertyName, showName);
                     }
                     break;
-                case 33:
+                case CardConfigParser.SHORT_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveState<Int16>(prev_str, propertyName, showName);
 
                     }
                     break;
-                case 34:
+                case CardConfigParser.INT_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveState<Int32>(prev_str, propertyName, showName);
 
                     }
                     break;
-                case 35:
+                case CardConfigParser.LONG_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveState<Int64>(prev_str, propertyName, showName);
                     }
                     break;
-                case 36:
+                case CardConfigParser.USHORT_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveState<UInt16>(prev_str, propertyName, showName);
                     }
                     break;
-                case 37:
+                case CardConfigParser.UINT_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveState<UInt32>(prev_str, propertyName, showName);
                     }
                     break;
-                case 38:
+                case CardConfigParser.ULONG_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveState<UInt64>(prev_str, propertyName, showName);
                     }
                     break;
-                case 40:
+                case CardConfigParser.FLOAT_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveState<Single>(prev_str, propertyName, showName);
 
                     }
                     break;
-                case 39:
+                case CardConfigParser.DOUBLE_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveState<Double>(prev_str, propertyName, showName);
@@ -117,82 +117,82 @@ namespace ConfigResolver
             CardCMD cmd = null;
             switch (pattern)
             {
-                case 25:
-                case 26:
-                case 27:
-                case 28:
-                case 29:
-                case 30:
-                case 41:
+                case CardConfigParser.NPPULSE:
+                case CardConfigParser.PNPULSE:
+                case CardConfigParser.PPULSE:
+                case CardConfigParser.NPULSE:
+                case CardConfigParser.UP:
+                case CardConfigParser.DOWN:
+                case CardConfigParser.BOOL_TYPE:
                     {
                         //同原始连接方式
                         cmd = this.ResolveArrState<Boolean>(prev_str, arrIndex, propertyName, showName);
 
                     }
                     break;
-                case 42:
+                case CardConfigParser.NEG_BOOL_TYPE:
                     {
                         cmd = this.ResolveArrStateNegBool(prev_str, arrIndex, propertyName, showName);
                     }
                     break;
-                case 31:
+                case CardConfigParser.BYTE_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveArrState<Byte>(prev_str, arrIndex, propertyName, showName);
                     }
                     break;
-                case 32:
+                case CardConfigParser.CHAR_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveArrState<Char>(prev_str, arrIndex, propertyName, showName);
                     }
                     break;
-                case 33:
+                case CardConfigParser.SHORT_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveArrState<Int16>(prev_str, arrIndex, propertyName, showName);
 
                     }
                     break;
-                case 34:
+                case CardConfigParser.INT_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveArrState<Int32>(prev_str, arrIndex, propertyName, showName);
 
                     }
                     break;
-                case 35:
+                case CardConfigParser.LONG_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveArrState<Int64>(prev_str, arrIndex, propertyName, showName);
                     }
                     break;
-                case 36:
+                case CardConfigParser.USHORT_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveArrState<UInt16>(prev_str, arrIndex, propertyName, showName);
                     }
                     break;
-                case 37:
+                case CardConfigParser.UINT_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveArrState<UInt32>(prev_str, arrIndex, propertyName, showName);
                     }
                     break;
-                case 38:
+                case CardConfigParser.ULONG_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveArrState<UInt64>(prev_str, arrIndex, propertyName, showName);
                     }
                     break;
-                case 40:
+                case CardConfigParser.FLOAT_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveArrState<Single>(prev_str, arrIndex, propertyName, showName);
 
                     }
                     break;
-                case 39:
+                case CardConfigParser.DOUBLE_TYPE:
                     {
                         //同原始连接方式
                         cmd = ResolveArrState<Double>(prev_str, arrIndex, propertyName, showName);

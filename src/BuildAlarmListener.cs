@@ -48,7 +48,7 @@ namespace ConfigResolver
         {
             if (mode != "Alarm" && mode != "Warning")
                 return;
-            if (!(pattern == 41 || pattern == 42))
+            if (!(pattern == CardConfigParser.BOOL_TYPE || pattern == CardConfigParser.NEG_BOOL_TYPE))
                 return;
             if (mode == "Alarm")
             {

@@ -11,18 +11,18 @@ using System.Linq;
 
 namespace ConfigResolver {
     class BuildCMDV2Visitor : CardConfigV2BaseVisitor<object> {
-        const int PatternByte = 42;
-        const int PatternChar = 43;
-        const int PatternShort = 44;
-        const int PatternInt = 45;
-        const int PatternLong = 46;
-        const int PatternUShort = 47;
-        const int PatternUInt = 48;
-        const int PatternULong = 49;
-        const int PatternDouble = 50;
-        const int PatternFloat = 51;
-        const int PatternBool = 52;
-        const int PatternNot = 55;
+        const int PatternByte = CardConfigV2Parser.BYTE_TYPE;
+        const int PatternChar = CardConfigV2Parser.CHAR_TYPE;
+        const int PatternShort = CardConfigV2Parser.SHORT_TYPE;
+        const int PatternInt = CardConfigV2Parser.INT_TYPE;
+        const int PatternLong = CardConfigV2Parser.LONG_TYPE;
+        const int PatternUShort = CardConfigV2Parser.USHORT_TYPE;
+        const int PatternUInt = CardConfigV2Parser.UINT_TYPE;
+        const int PatternULong = CardConfigV2Parser.ULONG_TYPE;
+        const int PatternDouble = CardConfigV2Parser.DOUBLE_TYPE;
+        const int PatternFloat = CardConfigV2Parser.FLOAT_TYPE;
+        const int PatternBool = CardConfigV2Parser.BOOL_TYPE;
+        const int PatternNot = CardConfigV2Parser.NEG_BOOL_TYPE;
 
         List<StringDot> cmdStringDot;
         List<StringDot> axisCmdStringDot;
