@@ -42,18 +42,18 @@ namespace ConfigResolver
         {
             string indexOrID = prev_str[0];
             string iOrP = prev_str[1];
-            Type TempType = CheckType;//反射生成临时类型
-            Type tempType_Val = null;
-            CardCMD defAction = null;
+            Type curType = CheckType;//反射生成临时类型
+            Type argType = null;
+            CardCMD returnValue = null;
             LambdaExpression setAction = null;
-            LambdaExpression getActionNo = null;
+            LambdaExpression readAction = null;
             LambdaExpression getAction = null;
-            //表达式变量parameterExpr2
-            MemberExpression parameterExpr2 = null;
-            MemberInfo type_Value = null;
-            MemberExpression indexParameterExpr = null;
-            MethodInfo acsSETVAL_MI = null;
-            MethodInfo acsGETVAL_MI = null;
+            //表达式变量memberExpr
+            MemberExpression memberExpr = null;
+            MemberInfo member = null;
+            MemberExpression holderExpr = null;
+            MethodInfo writeMethod = null;
+            MethodInfo readMethod = null;
             object instance = null;
             List<string> param = new List<string>
             {
@@ -64,64 +64,64 @@ namespace ConfigResolver
 
             foreach (var item in param)
             {
-                FieldInfo typeFd = TempType.GetField(item);
-                if (typeFd != null)
+                FieldInfo field = curType.GetField(item);
+                if (field != null)
                 {
-                    instance = typeFd.GetValue(instance);
-                    TempType = typeFd.FieldType;
+                    instance = field.GetValue(instance);
+                    curType = field.FieldType;
 
-                    type_Value = typeFd;
-                    parameterExpr2 = Expression.Field(parameterExpr2, typeFd);
+                    member = field;
+                    memberExpr = Expression.Field(memberExpr, field);
                     continue;
                 }
 
-                PropertyInfo typePi = TempType.GetProperty(item);
-                if (typePi != null)
+                PropertyInfo property = curType.GetProperty(item);
+                if (property != null)
                 {
-                    instance = typePi.GetValue(instance);
+                    instance = property.GetValue(instance);
 
-                    TempType = typePi.PropertyType;
-                    type_Value = typePi;
-                    parameterExpr2 = Expression.Property(parameterExpr2, typePi);
-                    MethodInfo methodInfo1 = typePi.PropertyType.GetMethod("WriteVariable", new Type[] { typeof(string), typeof(object) });
-                    if (methodInfo1 != null)
+                    curType = property.PropertyType;
+                    member = property;
+                    memberExpr = Expression.Property(memberExpr, property);
+                    MethodInfo setMethod = property.PropertyType.GetMethod("WriteVariable", new Type[] { typeof(string), typeof(object) });
+                    if (setMethod != null)
                     {
-                        indexParameterExpr = parameterExpr2;
-                        acsSETVAL_MI = methodInfo1;
+                        holderExpr = memberExpr;
+                        writeMethod = setMethod;
                     }
-                    MethodInfo methodInfo2 = typePi.PropertyType.GetMethod("ReadVariable", new Type[] { typeof(string) });
-                    if (methodInfo2 != null)
+                    MethodInfo getMethod = property.PropertyType.GetMethod("ReadVariable", new Type[] { typeof(string) });
+                    if (getMethod != null)
                     {
-                        indexParameterExpr = parameterExpr2;
-                        acsGETVAL_MI = methodInfo2;
+                        holderExpr = memberExpr;
+                        readMethod = getMethod;
                     }
                     continue;
                 }
                 throw new Exception(propertyName[0] + "解析错误");
             }
-            if (type_Value is FieldInfo source_fieldInfo)
+            if (member is FieldInfo fieldInfo)
             {
-                tempType_Val = source_fieldInfo.FieldType;
+                argType = fieldInfo.FieldType;
             }
-            else if (type_Value is PropertyInfo source_ProInfo)
+            else if (member is PropertyInfo propertyInfo)
             {
-                tempType_Val = source_ProInfo.PropertyType;
+                argType = propertyInfo.PropertyType;
             }
-            var val = Expression.Parameter(tempType_Val);
-            setAction = Expression.Lambda(typeof(Action<>).MakeGenericType(tempType_Val),
-Expression.Call(indexParameterExpr, acsSETVAL_MI, Expression.Constant(propertyName[0], typeof(String)), Expression.Convert(val, typeof(Object))), val);
-            getActionNo = Expression.Lambda(typeof(Func<>).MakeGenericType(tempType_Val),
-                Expression.Convert(Expression.Call(indexParameterExpr, acsGETVAL_MI, Expression.Constant(propertyName[0], typeof(String))), tempType_Val));
-            getAction = Expression.Lambda(typeof(Func<>).MakeGenericType(tempType_Val),
-                Expression.Convert(parameterExpr2, tempType_Val));
+            var val = Expression.Parameter(argType);
+            setAction = Expression.Lambda(typeof(Action<>).MakeGenericType(argType),
+Expression.Call(holderExpr, writeMethod, Expression.Constant(propertyName[0], typeof(String)), Expression.Convert(val, typeof(Object))), val);
+            readAction = Expression.Lambda(typeof(Func<>).MakeGenericType(argType),
+                Expression.Convert(Expression.Call(holderExpr, readMethod, Expression.Constant(propertyName[0], typeof(String))), argType));
+            getAction = Expression.Lambda(typeof(Func<>).MakeGenericType(argType),
+                Expression.Convert(memberExpr, argType));
 
-            defAction = Activator.CreateInstance(typeof(CardCMD<>).MakeGenericType(tempType_Val)) as CardCMD;
-            defAction.GetType().GetProperty("SetParam").SetValue(defAction, setAction.Compile());
-            defAction.GetType().GetProperty("NoRefreshGetParam").SetValue(defAction, getActionNo.Compile());
-            defAction.GetType().GetProperty("GetParam").SetValue(defAction, getActionNo.Compile());
-            Action<int> WriteDelayAction = new Action<int>((delayTime) => WriteDelay(delayTime));
-            defAction.GetType().GetProperty("PushDelay").SetValue(defAction, WriteDelayAction);
-            return defAction;
+            returnValue = Activator.CreateInstance(typeof(CardCMD<>).MakeGenericType(argType)) as CardCMD;
+            returnValue.GetType().GetProperty("SetParam").SetValue(returnValue, setAction.Compile());
+            returnValue.GetType().GetProperty("NoRefreshGetParam").SetValue(returnValue, readAction.Compile());
+            returnValue.GetType().GetProperty("GetParam").SetValue(returnValue, readAction.Compile());
+            Action<int> writeDelay = new Action<int>((delayTime) => WriteDelay(delayTime));
+            returnValue.GetType().GetProperty("PushDelay").SetValue(returnValue, writeDelay);
+            return returnValue;
         }
 
         public override CardCMD ResolveStateNegBool(List<string> prev_str, List<string> propertyName, string showName)

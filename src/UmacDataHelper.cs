@@ -54,19 +54,19 @@ namespace ConfigResolver
             var mathString = prev_str[1];
 
             var type = CheckType;
-            Type tt = null;
-            var delegate_ = default(CardCMD);
+            Type valueType = null;
+            var cmd = default(CardCMD);
             LambdaExpression lambda = null;
             LambdaExpression iLambda = null;
             LambdaExpression lLambda = null;
             MemberExpression body = null;
             MemberInfo member = null;
             MemberExpression mbody = null;
-            MethodInfo setata = null;
-            MethodInfo getdata = null;
+            MethodInfo writeMethod = null;
+            MethodInfo readMethod = null;
             object value = null;
-            var tstr = new List<string>() { addr, mathString, propertyName[0] };
-            foreach (var item in tstr)
+            var nameList = new List<string>() { addr, mathString, propertyName[0] };
+            foreach (var item in nameList)
             {
                 var field = type.GetField(item);
                 if (field != null)
@@ -96,7 +96,7 @@ namespace ConfigResolver
                             PropertyChangedEventHandler handler = (s, e) =>
                             {
                                 if (e.PropertyName == propertyName[0])
-                                    delegate_.OnUpdateEvent(s, new PropertyChangedEventArgs(showName));
+                                    cmd.OnUpdateEvent(s, new PropertyChangedEventArgs(showName));
                             };
 
                             changeEvent.AddEventHandler(value, handler);
@@ -108,14 +108,14 @@ namespace ConfigResolver
                         if (setMethod != null)
                         {
                             mbody = body;
-                            setata = setMethod;
+                            writeMethod = setMethod;
                         }
 
                         var getMethod = property.PropertyType.GetMethod("ReadVariable", new Type[] { typeof(string) });
                         if (getMethod != null)
                         {
                             mbody = body;
-                            getdata = getMethod;
+                            readMethod = getMethod;
                         }
 
                     }
@@ -128,34 +128,34 @@ namespace ConfigResolver
 
             if (member is FieldInfo fieldInfo)
             {
-                tt = fieldInfo.FieldType;
+                valueType = fieldInfo.FieldType;
             }
             else if (member is PropertyInfo propertyInfo)
             {
-                tt = propertyInfo.PropertyType;
+                valueType = propertyInfo.PropertyType;
             }
-            var parmaer = Expression.Parameter(tt);
+            var parameter = Expression.Parameter(valueType);
             lambda = Expression.Lambda(
-                typeof(Action<>).MakeGenericType(tt),
-                Expression.Call(mbody, setata, Expression.Constant(propertyName[0]), Expression.Convert(parmaer, typeof(object))),
-                parmaer);
+                typeof(Action<>).MakeGenericType(valueType),
+                Expression.Call(mbody, writeMethod, Expression.Constant(propertyName[0]), Expression.Convert(parameter, typeof(object))),
+                parameter);
 
             iLambda = Expression.Lambda(
-                typeof(Func<>).MakeGenericType(tt),
-                Expression.Convert(Expression.Call(mbody, getdata, Expression.Constant(propertyName[0])), tt));
+                typeof(Func<>).MakeGenericType(valueType),
+                Expression.Convert(Expression.Call(mbody, readMethod, Expression.Constant(propertyName[0])), valueType));
 
             lLambda = Expression.Lambda(
-                 typeof(Func<>).MakeGenericType(tt),
-                 Expression.Convert(body, tt));
+                 typeof(Func<>).MakeGenericType(valueType),
+                 Expression.Convert(body, valueType));
 
-            delegate_ = Activator.CreateInstance(typeof(CardCMD<>).MakeGenericType(tt)) as CardCMD;
-            delegate_.GetType().GetProperty("SetParam").SetValue(delegate_, lambda.Compile());
-            delegate_.GetType().GetProperty("NoRefreshGetParam").SetValue(delegate_, iLambda.Compile());
-            delegate_.GetType().GetProperty("GetParam").SetValue(delegate_, iLambda.Compile());
+            cmd = Activator.CreateInstance(typeof(CardCMD<>).MakeGenericType(valueType)) as CardCMD;
+            cmd.GetType().GetProperty("SetParam").SetValue(cmd, lambda.Compile());
+            cmd.GetType().GetProperty("NoRefreshGetParam").SetValue(cmd, iLambda.Compile());
+            cmd.GetType().GetProperty("GetParam").SetValue(cmd, iLambda.Compile());
 
             Action<int> writeDelg = (delayTime) => WriteDelay(delayTime);
-            delegate_.GetType().GetProperty("PushDelay").SetValue(delegate_, writeDelg);
-            return delegate_;
+            cmd.GetType().GetProperty("PushDelay").SetValue(cmd, writeDelg);
+            return cmd;
         }
 
         public override CardCMD ResolveStateNegBool(List<string> prev_str, List<string> propertyName, string showName)

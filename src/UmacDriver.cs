@@ -62,7 +62,7 @@ namespace ConfigResolver
         /// </summary>
         /// <param name="cmd"></param>
         /// <returns></returns>
-        public bool AddNofityData(IUmacCardCMD cmd)
+        public bool AddNotifyData(IUmacCardCMD cmd)
         {
             try
             {
@@ -121,7 +121,7 @@ namespace ConfigResolver
                         if (CardCMDs[i].Response != "0")
                         {
                             CardCMDs[i].Response = "0";
-                            UmacDriver.GetInstance().AddNofityData(CardCMDs[i]);
+                            UmacDriver.GetInstance().AddNotifyData(CardCMDs[i]);
                         }
                     }
                     else
@@ -129,7 +129,7 @@ namespace ConfigResolver
                         if (CardCMDs[i].Response != "1")
                         {
                             CardCMDs[i].Response = "1";
-                            UmacDriver.GetInstance().AddNofityData(CardCMDs[i]);
+                            UmacDriver.GetInstance().AddNotifyData(CardCMDs[i]);
                         }
                     }
                 }
@@ -161,7 +161,7 @@ namespace ConfigResolver
                         //判断之前的是不是1
                         if (((cur_sts >> i) & 1) != 0)
                         {
-                            UmacDriver.GetInstance().AddNofityData(CardCMDs[i]);
+                            UmacDriver.GetInstance().AddNotifyData(CardCMDs[i]);
                         }
                     }
                     else//输入是1
@@ -169,7 +169,7 @@ namespace ConfigResolver
                         //判断之前的是不是0
                         if (((cur_sts >> i) & 1) == 0)
                         {
-                            UmacDriver.GetInstance().AddNofityData(CardCMDs[i]);
+                            UmacDriver.GetInstance().AddNotifyData(CardCMDs[i]);
                         }
                     }
 
@@ -196,7 +196,7 @@ namespace ConfigResolver
             if (response != CardCMD.Response)
             {
                 CardCMD.Response = response;
-                UmacDriver.GetInstance().AddNofityData(CardCMD);
+                UmacDriver.GetInstance().AddNotifyData(CardCMD);
             }
         }
     }
