@@ -183,7 +183,7 @@ namespace ConfigResolver
                         {
                             throw new Exception("位置最小值数据类型错误");
                         }
-                        content.MinPosition = (Double)minPosition;
+                        content.MinPosition = minPosition;
                         if (!Double.TryParse(dataStrArray[6].Trim(), out Double maxPosition))
                         {
                             throw new Exception("位置最大值数据类型错误");
@@ -194,7 +194,7 @@ namespace ConfigResolver
                         {
                             throw new Exception("默认速度数据类型错误");
                         }
-                        content.DefaultVelocity = (Double)defaultVelocity;
+                        content.DefaultVelocity = defaultVelocity;
 
                         if (!Double.TryParse(dataStrArray[8].Trim(), out Double minVelocity))
                         {
@@ -205,7 +205,7 @@ namespace ConfigResolver
                         {
                             throw new Exception("速度最大值数据类型错误");
                         }
-                        content.MaxVelocity = (Double)maxVelocity;
+                        content.MaxVelocity = maxVelocity;
                         content.ValueName = value_address;
                         content.VelocityName = velocity_address;
                         content.CmdName = cmd_address;

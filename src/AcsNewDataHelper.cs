@@ -119,7 +119,7 @@ Expression.Call(holderExpr, writeMethod, Expression.Constant(propertyName[0], ty
             returnValue.GetType().GetProperty("SetParam").SetValue(returnValue, setAction.Compile());
             returnValue.GetType().GetProperty("NoRefreshGetParam").SetValue(returnValue, readAction.Compile());
             returnValue.GetType().GetProperty("GetParam").SetValue(returnValue, readAction.Compile());
-            Action<int> writeDelay = new Action<int>((delayTime) => WriteDelay(delayTime));
+            Action<int> writeDelay = WriteDelay;
             returnValue.GetType().GetProperty("PushDelay").SetValue(returnValue, writeDelay);
             return returnValue;
         }

@@ -44,12 +44,12 @@ namespace ConfigResolver
         }
 
         int ioId = 0;
-        string ioContent;
+        string ioFeature;
         string ioBindState;
         public override void ExitIOVarParam([NotNull] CardConfigParser.IOVarParamContext context)
         {
             ioId = Convert.ToInt32(context.INT().GetText());
-            ioContent = context.CODESTRING().GetText().Trim('\"');
+            ioFeature = context.CODESTRING().GetText().Trim('\"');
             if (context.STRING() != null)
                 ioBindState = context.STRING().GetText();
             base.ExitIOVarParam(context);
@@ -79,7 +79,7 @@ namespace ConfigResolver
             if (mode.ToLower() != "io" && mode.ToLower() != "in" && mode.ToLower() != "iocmd" && mode.ToLower() != "iocontrol" && mode.ToLower() != "input" &&
                 mode.ToLower() != "out" && mode.ToLower() != "iostatus" && mode.ToLower() != "iostate" && mode.ToLower() != "output")
                 return;
-            string ioName = "";
+            string name = "";
             if (context.stringwithspace() != null)
             {
                 StringBuilder sb = new StringBuilder();
@@ -87,13 +87,12 @@ namespace ConfigResolver
                 {
                     sb.Append(stringTerminal.GetText() + " ");
                 }
-                ioName = sb.ToString();
+                name = sb.ToString();
             }
             if (context.STRING() != null)
             {
-                ioName = context.STRING().GetText();
+                name = context.STRING().GetText();
             }
-            string name = ioName;
             string generalType;
             switch (pattern)
             {
@@ -148,7 +147,7 @@ namespace ConfigResolver
                 {
                     ID = ioId,
                     IOName = name,
-                    IOFeature = ioContent,
+                    IOFeature = ioFeature,
                     GroupName = groupName,
                     GroupIndex = groupIndex,
                     GeneralType = generalType,
@@ -165,7 +164,7 @@ namespace ConfigResolver
                 {
                     ID = ioId,
                     IOName = name,
-                    IOFeature = ioContent,
+                    IOFeature = ioFeature,
                     GroupName = groupName,
                     GroupIndex = groupIndex,
                     GeneralType = generalType,
@@ -176,7 +175,7 @@ namespace ConfigResolver
                     IsVisible = isVisible,
                 });
             }
-            ioContent = "";
+            ioFeature = "";
             ioId = -1;
             ioBindState = "";
             base.EnterState(context);
@@ -241,7 +240,7 @@ namespace ConfigResolver
                 {
                     ID = ioId,
                     IOName = name,
-                    IOFeature = ioContent,
+                    IOFeature = ioFeature,
                     GroupName = groupName,
                     GroupIndex = groupIndex,
                     GeneralType = generalType,
@@ -258,7 +257,7 @@ namespace ConfigResolver
                 {
                     ID = ioId,
                     IOName = name,
-                    IOFeature = ioContent,
+                    IOFeature = ioFeature,
                     GroupName = groupName,
                     GroupIndex = groupIndex,
                     GeneralType = generalType,
@@ -269,7 +268,7 @@ namespace ConfigResolver
                     IsVisible = isVisible,
                 });
             }
-            ioContent = "";
+            ioFeature = "";
             ioId = -1;
             ioBindState = "";
             base.ExitExistState(context);

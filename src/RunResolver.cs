@@ -16,7 +16,7 @@ namespace ConfigResolver
 
         public static bool UmacInit(int cardIndex, Type omrontype, string configFilePath, ICardCommand cardCommand, Func<ICardCommand> getNewAPI)
         {
-            ICardHelper cardIo = new UmacDataHelper(omrontype, cardIndex, cardCommand, getNewAPI)
+            ICardHelper cardHelper = new UmacDataHelper(omrontype, cardIndex, cardCommand, getNewAPI)
             {
                 CardCommand = cardCommand
             };
@@ -26,7 +26,7 @@ namespace ConfigResolver
             using (var reader = new StreamReader(configFilePath))
             {
                 var script = reader.ReadToEnd();
-                return UmacInitScriptV2(cardIndex, omrontype, cardIo, script);
+                return UmacInitScriptV2(cardIndex, omrontype, cardHelper, script);
             }
         }
 
@@ -101,11 +101,10 @@ namespace ConfigResolver
 
         public static bool AcsInitScriptV2(int cardIndex, Type omrontype, string script, bool testMode = false)
         {
-            ICardHelper cardIOV2 = new AcsNewDataHelper(omrontype, cardIndex);
+            ICardHelper cardHelper = new AcsNewDataHelper(omrontype, cardIndex);
             if (CommandsManager.IsCardLoaded(cardIndex))
                 return true;
-            string t = script;
-            if (RunVisitorV2(t, cardIndex, cardIOV2, out BuildCMDV2Visitor build, out ConfigErrorListener configErrListener, testMode))
+            if (RunVisitorV2(script, cardIndex, cardHelper, out BuildCMDV2Visitor build, out ConfigErrorListener configErrListener, testMode))
             {
                 foreach (var commanderItem in build.CardCommanderDict)
                 {
@@ -201,11 +200,10 @@ namespace ConfigResolver
 
         public static bool OmronInitScript(int cardIndex, Type omrontype, string script)
         {
-            ICardHelper cardIO = new OmronDataHelper(omrontype, cardIndex);
+            ICardHelper cardHelper = new OmronDataHelper(omrontype, cardIndex);
             if (CommandsManager.IsCardLoaded(cardIndex))
                 return true;
-            var t = script;
-            if (RunVisitor(cardIndex, t, cardIO, out BuildCMDVisitor buildCMD, out BuildAxisFuncVisitor buildAF, out ConfigErrorListener configErrListener))
+            if (RunVisitor(cardIndex, script, cardHelper, out BuildCMDVisitor buildCMD, out BuildAxisFuncVisitor buildAF, out ConfigErrorListener configErrListener))
             {
                 if (RunListener(cardIndex))
                 {
@@ -232,11 +230,10 @@ namespace ConfigResolver
 
         public static bool OmronInitScriptV2(int cardIndex, Type omrontype, string script, bool testMode = false, bool isSeparateServo=false)
         {
-            ICardHelper cardIOV2 = new OmronDataHelper(omrontype, cardIndex);
+            ICardHelper cardHelper = new OmronDataHelper(omrontype, cardIndex);
             if (CommandsManager.IsCardLoaded(cardIndex))
                 return true;
-            string t = script;
-            if (RunVisitorV2(t, cardIndex, cardIOV2, out BuildCMDV2Visitor build, out ConfigErrorListener configErrListener, testMode,isSeparateServo))
+            if (RunVisitorV2(script, cardIndex, cardHelper, out BuildCMDV2Visitor build, out ConfigErrorListener configErrListener, testMode,isSeparateServo))
             {
                 foreach (var commanderItem in build.CardCommanderDict)
                 {
@@ -258,17 +255,17 @@ namespace ConfigResolver
 
         public static bool EasyTest(int cardIndex, string configFilePath, out string syntaxError, out string parseResult, out string parseError)
         {
-            var testCardIO = new TestCardHelper();
+            var testCardHelper = new TestCardHelper();
             using (var reader = new StreamReader(configFilePath))
             {
                 var script = reader.ReadToEnd();
                 try
                 {
-                    if (RunVisitor(cardIndex, script, testCardIO, out BuildCMDVisitor buildCMD, out BuildAxisFuncVisitor buildAF, out ConfigErrorListener configErrListener))
+                    if (RunVisitor(cardIndex, script, testCardHelper, out BuildCMDVisitor buildCMD, out BuildAxisFuncVisitor buildAF, out ConfigErrorListener configErrListener))
                     {
                         syntaxError = configErrListener.SyntaxErrorInfo;
-                        parseResult = testCardIO.ParseInfo;
-                        parseError = testCardIO.ErrorInfo;
+                        parseResult = testCardHelper.ParseInfo;
+                        parseError = testCardHelper.ErrorInfo;
                         if (RunListener(cardIndex))
                         {
                             ConfigIOHelper.IOs[cardIndex].IOInit();
@@ -278,8 +275,8 @@ namespace ConfigResolver
                     else
                     {
                         syntaxError = configErrListener.SyntaxErrorInfo;
-                        parseResult = testCardIO.ParseInfo;
-                        parseError = testCardIO.ErrorInfo;
+                        parseResult = testCardHelper.ParseInfo;
+                        parseError = testCardHelper.ErrorInfo;
                         return false;
                     }
                 }
@@ -297,15 +294,15 @@ namespace ConfigResolver
 
         public static bool EasyTestScript(int cardIndex, string script, out string syntaxError, out string parseResult, out string parseError)
         {
-            var testCardIO = new TestCardHelper();
+            var testCardHelper = new TestCardHelper();
             syntaxError = "";
             try
             {
-                if (RunVisitor(cardIndex, script, testCardIO, out BuildCMDVisitor buildCMD, out BuildAxisFuncVisitor buildAF, out ConfigErrorListener configErrListener))
+                if (RunVisitor(cardIndex, script, testCardHelper, out BuildCMDVisitor buildCMD, out BuildAxisFuncVisitor buildAF, out ConfigErrorListener configErrListener))
                 {
                     syntaxError = configErrListener.SyntaxErrorInfo;
-                    parseResult = testCardIO.ParseInfo;
-                    parseError = testCardIO.ErrorInfo;
+                    parseResult = testCardHelper.ParseInfo;
+                    parseError = testCardHelper.ErrorInfo;
                     if (RunListener(cardIndex))
                     {
                         ConfigIOHelper.IOs[cardIndex].IOInit();
@@ -315,8 +312,8 @@ namespace ConfigResolver
                 else
                 {
                     syntaxError = configErrListener.SyntaxErrorInfo;
-                    parseResult = testCardIO.ParseInfo;
-                    parseError = testCardIO.ErrorInfo;
+                    parseResult = testCardHelper.ParseInfo;
+                    parseError = testCardHelper.ErrorInfo;
                     return false;
                 }
             }
@@ -333,15 +330,15 @@ namespace ConfigResolver
 
         public static bool EasyTestScriptV2(int cardIndex, string script, out string syntaxError, out string parseResult, out string parseError)
         {
-            var testCardIO = new TestCardHelper();
+            var testCardHelper = new TestCardHelper();
             syntaxError = "";
             try
             {
-                if (RunVisitorV2(script, cardIndex, testCardIO, out BuildCMDV2Visitor build, out ConfigErrorListener configErrListener,true))
+                if (RunVisitorV2(script, cardIndex, testCardHelper, out BuildCMDV2Visitor build, out ConfigErrorListener configErrListener,true))
                 {
                     syntaxError = configErrListener.SyntaxErrorInfo;
-                    parseResult = testCardIO.ParseInfo;
-                    parseError = testCardIO.ErrorInfo;
+                    parseResult = testCardHelper.ParseInfo;
+                    parseError = testCardHelper.ErrorInfo;
                     foreach (var ioitem in build.ConfigIODict)
                     {
                         ioitem.Value.IOInit();
@@ -352,8 +349,8 @@ namespace ConfigResolver
                 else
                 {
                     syntaxError = configErrListener.SyntaxErrorInfo;
-                    parseResult = testCardIO.ParseInfo;
-                    parseError = testCardIO.ErrorInfo;
+                    parseResult = testCardHelper.ParseInfo;
+                    parseError = testCardHelper.ErrorInfo;
                     return false;
                 }
             }
