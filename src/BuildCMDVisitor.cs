@@ -331,8 +331,8 @@ namespace ConfigResolver
             List<string> path = Visit(context.string_dots()) as List<string>;
             if (null != path)
             {
-                String patten = context.STRING().ToString();
-                path.Add(patten);
+                String name = context.STRING().ToString();
+                path.Add(name);
                 return path;
             }
 
@@ -416,8 +416,8 @@ namespace ConfigResolver
             object path = Visit(context.string_dots());
             /// 清空
             tags.Clear();
-            List<string> tmp_patts;
-            if ((tmp_patts = path as List<string>) != null)
+            List<string> propertyNames;
+            if ((propertyNames = path as List<string>) != null)
             {
                 min = 0;
                 max = 0;
@@ -431,14 +431,14 @@ namespace ConfigResolver
                     /// 解析状态字符串，如 X1？New_line 可以知道可能发生的next状态New_line
                     CardCMD cmd;
                     if (func_stack.Count == 1)
-                        cmd = cardHelper.ResolveArrState((int)patternType, prev_string_dots, Convert.ToInt32(cartesian_dict[func_stack.FirstOrDefault()]), tmp_patts, state, min, max, df);
+                        cmd = cardHelper.ResolveArrState((int)patternType, prev_string_dots, Convert.ToInt32(cartesian_dict[func_stack.FirstOrDefault()]), propertyNames, state, min, max, df);
                     else
-                        cmd = cardHelper.ResolveState((int)patternType, prev_string_dots, tmp_patts, state, min, max, df);
+                        cmd = cardHelper.ResolveState((int)patternType, prev_string_dots, propertyNames, state, min, max, df);
                     card_cmd.Add(state, cmd);
                 }
                 catch (Exception)
                 {
-                    prev_string_dots.AddRange(tmp_patts);
+                    prev_string_dots.AddRange(propertyNames);
                     prev_string_dots.Add(state);
                     throw;
                 }

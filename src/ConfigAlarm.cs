@@ -33,13 +33,13 @@ namespace ConfigResolver
             return res;
         }
 
-        private void alarmFunc(object s, PropertyChangedEventArgs e)
+        private void NotifyAlarm(object s, PropertyChangedEventArgs e)
         {
             if (Alarm2ID.ContainsKey(e.PropertyName))
                 AlarmFunc?.Invoke(Alarm2ID[e.PropertyName], e.PropertyName);
         }
 
-        private void warningFunc(object s, PropertyChangedEventArgs e)
+        private void NotifyWarning(object s, PropertyChangedEventArgs e)
         {
             if (Warning2ID.ContainsKey(e.PropertyName))
                 WarningFunc?.Invoke(Warning2ID[e.PropertyName], e.PropertyName);
@@ -51,13 +51,13 @@ namespace ConfigResolver
         {
             foreach (var item in Alarm2ID)
             {
-                CommandsManager.DeleteUpdateDelegate(item.Key, this.alarmFunc);
-                CommandsManager.SetUpdateDelegate(item.Key, this.alarmFunc);
+                CommandsManager.DeleteUpdateDelegate(item.Key, this.NotifyAlarm);
+                CommandsManager.SetUpdateDelegate(item.Key, this.NotifyAlarm);
             }
             foreach (var item in Warning2ID)
             {
-                CommandsManager.DeleteUpdateDelegate(item.Key, this.warningFunc);
-                CommandsManager.SetUpdateDelegate(item.Key, this.warningFunc);
+                CommandsManager.DeleteUpdateDelegate(item.Key, this.NotifyWarning);
+                CommandsManager.SetUpdateDelegate(item.Key, this.NotifyWarning);
             }
         }
 
@@ -126,11 +126,11 @@ namespace ConfigResolver
         {
             foreach (var item in Alarm2ID)
             {
-                CommandsManager.DeleteUpdateDelegate(item.Key, this.alarmFunc);
+                CommandsManager.DeleteUpdateDelegate(item.Key, this.NotifyAlarm);
             }
             foreach (var item in Warning2ID)
             {
-                CommandsManager.DeleteUpdateDelegate(item.Key, this.warningFunc);
+                CommandsManager.DeleteUpdateDelegate(item.Key, this.NotifyWarning);
             }
         }
     }

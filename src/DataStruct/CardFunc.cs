@@ -13,71 +13,71 @@ namespace ConfigResolver.DataStruct {
             get;
         } = 100;
 
-        public CardFunc(List<CardCMD> del, List<CardAction> actions)
+        public CardFunc(List<CardCMD> cmds, List<CardAction> actions)
         {
             this.CardFunction = (objs) =>
             {
                 // 检测参数个数是否匹配
-                if (del.Count != actions.Count ||
-                    actions.Where(p => p == default(CardAction) ||
+                if (cmds.Count != actions.Count ||
+                    actions.Where(p => p == CardAction.Set ||
                                          p == CardAction.NegSet ||
                                          p == CardAction.Nop).Count() != objs.Count())
                 {
-                    throw new System.Exception(del.First()?.ToString() + " 参数个数不对");
+                    throw new System.Exception(cmds.First()?.ToString() + " 参数个数不对");
                 }
 
                 lock (this) {
                     try {
                         int arg = 0;
-                        for (int i = 0; i < del.Count; i++) {
+                        for (int i = 0; i < cmds.Count; i++) {
                             switch (actions[i]) {
                                 case CardAction.Nop:
                                     arg++;
                                     break;
                                 case CardAction.Set:
 
-                                    del[i].Set(objs[arg++]);
+                                    cmds[i].Set(objs[arg++]);
                                     break;
                                 case CardAction.NegSet:
 
-                                    del[i].Set(!(bool)objs[arg++]);
+                                    cmds[i].Set(!(bool)objs[arg++]);
                                     break;
                                 case CardAction.Up:
 
-                                    del[i].Set(true);
+                                    cmds[i].Set(true);
 
                                     break;
                                 case CardAction.Down:
 
-                                    del[i].Set(false);
+                                    cmds[i].Set(false);
                                     break;
                                 case CardAction.PulseOnOff:
 
-                                    del[i].Set(true);
-                                    del[i].Delay(DelayTime);
-                                    del[i].Set(false);
+                                    cmds[i].Set(true);
+                                    cmds[i].Delay(DelayTime);
+                                    cmds[i].Set(false);
                                     break;
                                 case CardAction.PulseOffOn:
 
-                                    del[i].Set(false);
-                                    del[i].Delay(DelayTime);
-                                    del[i].Set(true);
+                                    cmds[i].Set(false);
+                                    cmds[i].Delay(DelayTime);
+                                    cmds[i].Set(true);
 
                                     break;
                                 case CardAction.PulseOffOnOff:
-                                    del[i].Set(false);
-                                    del[i].Delay(DelayTime);
-                                    del[i].Set(true);
-                                    del[i].Delay(DelayTime);
-                                    del[i].Set(false);
+                                    cmds[i].Set(false);
+                                    cmds[i].Delay(DelayTime);
+                                    cmds[i].Set(true);
+                                    cmds[i].Delay(DelayTime);
+                                    cmds[i].Set(false);
                                     break;
                                 case CardAction.PulseOnOffOn:
 
-                                    del[i].Set(true);
-                                    del[i].Delay(DelayTime);
-                                    del[i].Set(false);
-                                    del[i].Delay(DelayTime);
-                                    del[i].Set(true);
+                                    cmds[i].Set(true);
+                                    cmds[i].Delay(DelayTime);
+                                    cmds[i].Set(false);
+                                    cmds[i].Delay(DelayTime);
+                                    cmds[i].Set(true);
 
                                     break;
                                 default:
