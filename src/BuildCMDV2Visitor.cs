@@ -526,8 +526,8 @@ namespace ConfigResolver {
                 configPos.PosItemList.Add(new List<AxisPosItem>());
             }
 
-            foreach (var item0 in configPos.PosItemList) {
-                var id = configPos.PosItemList.IndexOf(item0);
+            foreach (var axisItems in configPos.PosItemList) {
+                var id = configPos.PosItemList.IndexOf(axisItems);
                 foreach (var posID in posIDList) {
                     var positionCmd = cardHelper.ResolveArrState<double>(axisPosStringDot.Take(axisPosStringDot.Count - 1).Select(p => p.PropertyName).ToList(), id, 
                                                                     new List<string> { axisPosStringDot.Last().PropertyName + posID }, "");
@@ -554,7 +554,7 @@ namespace ConfigResolver {
                     velocityCmd.UpdateEvent += (s, e) => item.Velocity = velocityCmd.Get<float>();
                     stateCmd.UpdateEvent += (s, e) => item.InPosition = stateCmd.Get<bool>();
 
-                    item0.Add(item);
+                    axisItems.Add(item);
                 }
             }
 
@@ -2133,12 +2133,7 @@ namespace ConfigResolver {
         }
 
         public override object VisitIOCMD([NotNull] CardConfigV2Parser.IOCMDContext context) {
-            var res = Visit(context.io_cmd()) as string;
-            if (res != null) {
-                return res;
-            }
-            else
-                return null;
+            return Visit(context.io_cmd()) as string;
         }
 
         public override object VisitIOTree([NotNull] CardConfigV2Parser.IOTreeContext context) {
@@ -2152,15 +2147,14 @@ namespace ConfigResolver {
 
             var res = new List<string>();
             foreach (var item in context.io_cmdtree()) {
-                var tt = Visit(item);
-                if (tt is string) {
-                    var t = tt as string;
-                    res.Add(t);
+                var node = Visit(item);
+                if (node is string) {
+                    res.Add(node as string);
                 } else {
-                    var t1 = tt as Tuple<string, List<string>>;
-                    if (t1 != null) {
-                        res.Add(t1.Item1);
-                        ioTreeDict[t1.Item1] = t1.Item2;
+                    var subTree = node as Tuple<string, List<string>>;
+                    if (subTree != null) {
+                        res.Add(subTree.Item1);
+                        ioTreeDict[subTree.Item1] = subTree.Item2;
                     }
                 }
             }
@@ -2169,17 +2163,16 @@ namespace ConfigResolver {
 
         public override object VisitIo_modules([NotNull] CardConfigV2Parser.Io_modulesContext context) {
             foreach (var item in context.io_cmdtree()) {
-                var tt = Visit(item);
-                var res = tt as Tuple<string, List<string>>;
+                var res = Visit(item) as Tuple<string, List<string>>;
                 if (res != null) {
-                    var par = res.Item1;
-                    ioTreeDict[par] = res.Item2;
-                    var np = par.AsHierarchical(p => {
+                    var root = res.Item1;
+                    ioTreeDict[root] = res.Item2;
+                    var tree = root.AsHierarchical(p => {
                         List<string> list;
                         return ioTreeDict.TryGetValue(p, out list) ? list : null;
                     });
                     ioTreeDict.Clear();
-                    ConfigIODict[cardIndex].CmdTreeList.Add(np);
+                    ConfigIODict[cardIndex].CmdTreeList.Add(tree);
                 }
 
 
