@@ -55,10 +55,10 @@ namespace ConfigResolver
             Type curType = CheckType;
             Type argType = null;
             CardCMD returnValue = null;
-            MemberExpression expSet = null;
-            LambdaExpression expSetGet = null;
+            MemberExpression holderExpr = null;
+            LambdaExpression accessor = null;
             LambdaExpression expGet = null;
-            MemberExpression exp1 = null;
+            MemberExpression memberExpr = null;
             MemberInfo member = null;
             MethodInfo writeMethod = null;
             MethodInfo readMethod = null;
@@ -76,7 +76,7 @@ namespace ConfigResolver
                     instance = f.GetValue(instance);
                     curType = f.FieldType;
                     member = f;
-                    exp1 = Expression.Field(exp1, f);
+                    memberExpr = Expression.Field(memberExpr, f);
                     ///注册监听
                     var returnEvent = f.FieldType.GetEvent("PropertyChanged");
                     if (returnEvent != null)
@@ -98,7 +98,7 @@ namespace ConfigResolver
                         instance = p.GetValue(instance);
                         curType = p.PropertyType;
                         member = p;
-                        exp1 = Expression.Property(exp1, p);
+                        memberExpr = Expression.Property(memberExpr, p);
                         var returnEvent = p.PropertyType.GetEvent("PropertyChanged");
                         if (returnEvent != null)
                         {
@@ -111,12 +111,12 @@ namespace ConfigResolver
                         }
                         if (p.PropertyType.GetMethod("WritePropertyByName") != null)
                         {
-                            expSet = exp1;
+                            holderExpr = memberExpr;
                             writeMethod = p.PropertyType.GetMethod("WritePropertyByName");
                         }
                         if (p.PropertyType.GetMethod("ReadPropertyByName") != null)
                         {
-                            expSet = exp1;
+                            holderExpr = memberExpr;
                             readMethod = p.PropertyType.GetMethod("ReadPropertyByName");
                         }
                     }
@@ -141,33 +141,33 @@ namespace ConfigResolver
             var paramSet = Expression.Parameter(argType);
             if (writeMethod != null)
             {
-                expSetGet = Expression.Lambda(
+                accessor = Expression.Lambda(
                       typeof(Action<>).MakeGenericType(argType),
                       Expression.Call(
-                          expSet, writeMethod, Expression.Constant(propertyName[0], typeof(string)),
+                          holderExpr, writeMethod, Expression.Constant(propertyName[0], typeof(string)),
                           Expression.Convert(
                               paramSet,
                               typeof(object))
                           ), paramSet);
-                returnValue.GetType().GetProperty("SetParam").SetValue(returnValue, expSetGet.Compile());
+                returnValue.GetType().GetProperty("SetParam").SetValue(returnValue, accessor.Compile());
             }
             if (readMethod != null)
             {
-                expSetGet = Expression.Lambda(
+                accessor = Expression.Lambda(
                     typeof(Func<>).MakeGenericType(argType),
                     Expression.Convert(
                           Expression.Call(
-                      expSet, readMethod, Expression.Constant(propertyName[0], typeof(string))
+                      holderExpr, readMethod, Expression.Constant(propertyName[0], typeof(string))
                       ),
                       argType
                       )
                     );
-                returnValue.GetType().GetProperty("NoRefreshGetParam").SetValue(returnValue, expSetGet.Compile());
+                returnValue.GetType().GetProperty("NoRefreshGetParam").SetValue(returnValue, accessor.Compile());
             }
             expGet = Expression.Lambda(
                 typeof(Func<>).MakeGenericType(argType),
                 Expression.Convert(
-                   exp1,
+                   memberExpr,
                    argType
                    ));
             returnValue.GetType().GetProperty("GetParam").SetValue(returnValue, expGet.Compile());
@@ -192,10 +192,10 @@ namespace ConfigResolver
             string motorName = prev_string[2];
             Type curType = CheckType;
             CardCMD returnValue = null;
-            LambdaExpression expSetGet = null;
+            LambdaExpression accessor = null;
             LambdaExpression expGet = null;
-            MemberExpression exp1 = null;
-            MethodCallExpression exp2 = null;
+            MemberExpression memberExpr = null;
+            MethodCallExpression elementExpr = null;
             MethodInfo writeMethod = null;
             MethodInfo readMethod = null;
             Type argType = null;
@@ -212,7 +212,7 @@ namespace ConfigResolver
                     /////设置为对象
                     instance = f.GetValue(instance);
                     curType = f.FieldType;
-                    exp1 = Expression.Field(exp1, f);
+                    memberExpr = Expression.Field(memberExpr, f);
                 }
                 else
                 {
@@ -221,7 +221,7 @@ namespace ConfigResolver
                     {
                         instance = p.GetValue(instance);
                         curType = p.PropertyType;
-                        exp1 = Expression.Property(exp1, p);
+                        memberExpr = Expression.Property(memberExpr, p);
                     }
                     else
                     {
@@ -253,12 +253,12 @@ namespace ConfigResolver
                 // 使用常量表达式构建索引值为arrIndex的参数
                 System.Linq.Expressions.ConstantExpression arrayIndex = Expression.Constant(arrIndex, typeof(int));
                 //取数组中索引值为arrIndex的元素
-                exp2 = Expression.Call(exp1, "get_item", null, arrayIndex);
+                elementExpr = Expression.Call(memberExpr, "get_item", null, arrayIndex);
                 var f = curType.GetField(propertyName[0]);
                 if (f != null)
                 {
                     argType = f.FieldType;
-                    exp1 = Expression.Field(exp2, f);
+                    memberExpr = Expression.Field(elementExpr, f);
                 }
                 else
                 {
@@ -267,7 +267,7 @@ namespace ConfigResolver
                     {
 
                         argType = p.PropertyType;
-                        exp1 = Expression.Property(exp2, p);
+                        memberExpr = Expression.Property(elementExpr, p);
                     }
                 }
                 if (curType.GetMethod("WritePropertyByName") != null)
@@ -290,33 +290,33 @@ namespace ConfigResolver
             var paramSet = Expression.Parameter(argType);
             if (writeMethod != null)
             {
-                expSetGet = Expression.Lambda(
+                accessor = Expression.Lambda(
                     typeof(Action<>).MakeGenericType(argType),
                     Expression.Call(
-                        exp2, writeMethod, Expression.Constant(propertyName[0], typeof(string)),
+                        elementExpr, writeMethod, Expression.Constant(propertyName[0], typeof(string)),
                         Expression.Convert(
                             paramSet,
                             typeof(object))
                         ), paramSet);
-                returnValue.GetType().GetProperty("SetParam").SetValue(returnValue, expSetGet.Compile());
+                returnValue.GetType().GetProperty("SetParam").SetValue(returnValue, accessor.Compile());
             }
             if (readMethod != null)
             {
-                expSetGet = Expression.Lambda(
+                accessor = Expression.Lambda(
                     typeof(Func<>).MakeGenericType(argType),
                     Expression.Convert(
                         Expression.Call(
-                            exp2, readMethod, Expression.Constant(propertyName[0], typeof(string))
+                            elementExpr, readMethod, Expression.Constant(propertyName[0], typeof(string))
                             ),
                         argType
                         )
                     );
-                returnValue.GetType().GetProperty("NoRefreshGetParam").SetValue(returnValue, expSetGet.Compile());
+                returnValue.GetType().GetProperty("NoRefreshGetParam").SetValue(returnValue, accessor.Compile());
             }
             expGet = Expression.Lambda(
                 typeof(Func<>).MakeGenericType(argType),
                 Expression.Convert(
-                   exp1,
+                   memberExpr,
                    argType
                    ));
             returnValue.GetType().GetProperty("GetParam").SetValue(returnValue, expGet.Compile());

@@ -56,12 +56,12 @@ namespace ConfigResolver
             var type = CheckType;
             Type valueType = null;
             var cmd = default(CardCMD);
-            LambdaExpression lambda = null;
-            LambdaExpression iLambda = null;
-            LambdaExpression lLambda = null;
-            MemberExpression body = null;
+            LambdaExpression setLambda = null;
+            LambdaExpression readLambda = null;
+            LambdaExpression getLambda = null;
+            MemberExpression memberExpr = null;
             MemberInfo member = null;
-            MemberExpression mbody = null;
+            MemberExpression holderExpr = null;
             MethodInfo writeMethod = null;
             MethodInfo readMethod = null;
             object value = null;
@@ -74,7 +74,7 @@ namespace ConfigResolver
                     value = field.GetValue(value);
                     type = field.FieldType;
                     member = field;
-                    body = Expression.Field(body, field);
+                    memberExpr = Expression.Field(memberExpr, field);
                 }
                 else
                 {
@@ -102,19 +102,19 @@ namespace ConfigResolver
                             changeEvent.AddEventHandler(value, handler);
                         }
 
-                        body = Expression.Property(body, property);
+                        memberExpr = Expression.Property(memberExpr, property);
 
                         var setMethod = property.PropertyType.GetMethod("WriteVariable", new Type[] { typeof(string), typeof(object) });
                         if (setMethod != null)
                         {
-                            mbody = body;
+                            holderExpr = memberExpr;
                             writeMethod = setMethod;
                         }
 
                         var getMethod = property.PropertyType.GetMethod("ReadVariable", new Type[] { typeof(string) });
                         if (getMethod != null)
                         {
-                            mbody = body;
+                            holderExpr = memberExpr;
                             readMethod = getMethod;
                         }
 
@@ -135,23 +135,23 @@ namespace ConfigResolver
                 valueType = propertyInfo.PropertyType;
             }
             var parameter = Expression.Parameter(valueType);
-            lambda = Expression.Lambda(
+            setLambda = Expression.Lambda(
                 typeof(Action<>).MakeGenericType(valueType),
-                Expression.Call(mbody, writeMethod, Expression.Constant(propertyName[0]), Expression.Convert(parameter, typeof(object))),
+                Expression.Call(holderExpr, writeMethod, Expression.Constant(propertyName[0]), Expression.Convert(parameter, typeof(object))),
                 parameter);
 
-            iLambda = Expression.Lambda(
+            readLambda = Expression.Lambda(
                 typeof(Func<>).MakeGenericType(valueType),
-                Expression.Convert(Expression.Call(mbody, readMethod, Expression.Constant(propertyName[0])), valueType));
+                Expression.Convert(Expression.Call(holderExpr, readMethod, Expression.Constant(propertyName[0])), valueType));
 
-            lLambda = Expression.Lambda(
+            getLambda = Expression.Lambda(
                  typeof(Func<>).MakeGenericType(valueType),
-                 Expression.Convert(body, valueType));
+                 Expression.Convert(memberExpr, valueType));
 
             cmd = Activator.CreateInstance(typeof(CardCMD<>).MakeGenericType(valueType)) as CardCMD;
-            cmd.GetType().GetProperty("SetParam").SetValue(cmd, lambda.Compile());
-            cmd.GetType().GetProperty("NoRefreshGetParam").SetValue(cmd, iLambda.Compile());
-            cmd.GetType().GetProperty("GetParam").SetValue(cmd, iLambda.Compile());
+            cmd.GetType().GetProperty("SetParam").SetValue(cmd, setLambda.Compile());
+            cmd.GetType().GetProperty("NoRefreshGetParam").SetValue(cmd, readLambda.Compile());
+            cmd.GetType().GetProperty("GetParam").SetValue(cmd, readLambda.Compile());
 
             Action<int> writeDelg = (delayTime) => WriteDelay(delayTime);
             cmd.GetType().GetProperty("PushDelay").SetValue(cmd, writeDelg);
