@@ -370,8 +370,8 @@ namespace ConfigResolver
                         throw new Exception();
                     cartesian_dict.Clear();
                     cartesian_dict.Add(func_name, param[0].ToString());
-                    foreach (var dot in context.function())
-                        Visit(dot);
+                    foreach (var func in context.function())
+                        Visit(func);
                 }
                 module_stack.Pop();
                 if (module_stack.Count != 0)
@@ -396,8 +396,8 @@ namespace ConfigResolver
                             throw new Exception();
                         cartesian_dict.Clear();
                         cartesian_dict.Add(obligate, param[0].ToString());
-                        foreach (var dot in context.function())
-                            Visit(dot);
+                        foreach (var func in context.function())
+                            Visit(func);
                     }
                     module_stack.Pop();
                     if (module_stack.Count != 0)
@@ -405,8 +405,8 @@ namespace ConfigResolver
                 }
                 else
                 {
-                    foreach (var dot in context.function())
-                        Visit(dot);
+                    foreach (var func in context.function())
+                        Visit(func);
                 }
             }
             return null;
@@ -448,7 +448,7 @@ namespace ConfigResolver
                         cmd_list.Add(CmdVisitor.card_cmd[stateMent.CommandName]);
                         act_list.Add(stateMent.Action);
                     }
-                    var state_param = new CardFunc(cmd_list, act_list){
+                    var cardFunc = new CardFunc(cmd_list, act_list){
                         DelayTime = this.delayTime
                     };
                     string id = "";
@@ -458,7 +458,7 @@ namespace ConfigResolver
                     }
                     func_name = context.STRING().GetText() + id;
                     
-                    plc_func.Add(func_name, state_param);
+                    plc_func.Add(func_name, cardFunc);
                 }
 
                 foreach (var param in (List<string>)param_list)
@@ -474,7 +474,7 @@ namespace ConfigResolver
                     cmd_list.Add(CmdVisitor.card_cmd[stateMent.CommandName]);
                     act_list.Add(stateMent.Action);
                 }
-                var state_param = new CardFunc(cmd_list, act_list){
+                var cardFunc = new CardFunc(cmd_list, act_list){
                     DelayTime = this.delayTime
                 };
                 string id = "";
@@ -483,7 +483,7 @@ namespace ConfigResolver
                     id = "_" + cartesian_dict[mdl] + id;
                 }
                 func_name = func_name + id;
-                plc_func.Add(func_name, state_param);
+                plc_func.Add(func_name, cardFunc);
             }
             return null;
         }
