@@ -97,7 +97,7 @@ namespace ConfigResolver
                     }
                     continue;
                 }
-                throw new Exception(propertyName[0] + "解析错误");
+                throw new Exception(item + "解析错误");
             }
             if (member is FieldInfo fieldInfo)
             {

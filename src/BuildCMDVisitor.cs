@@ -380,7 +380,7 @@ namespace ConfigResolver
             {
                 s.Append(str.GetText() + " ");
             }
-            return s.ToString();
+            return s.ToString().TrimEnd();
         }
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace ConfigResolver
                 {
                     sb.Append(stringTerminal.GetText() + " ");
                 }
-                name = sb.ToString();
+                name = sb.ToString().TrimEnd();
             }
             if (context.STRING() != null)
             {

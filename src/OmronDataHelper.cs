@@ -122,7 +122,7 @@ namespace ConfigResolver
                     }
                     else
                     {
-                        throw new Exception(propertyName[0] + "解析错误");
+                        throw new Exception(name + "解析错误");
                     }
                 }
             }

@@ -390,7 +390,8 @@ namespace ConfigResolver
             axisFunc = new BuildAxisFuncVisitor(cmd);
             axisFunc.Visit(tree);
             cardCommand.FuncDict = axisFunc.plc_func;
-            return true;
+            cardCommand.IsOpen = configErrListener.SyntaxErrorInfo == "";
+            return cardCommand.IsOpen;
         }
 
         private static bool RunVisitorV2(string input, int cardIndex, ICardHelper cardHelper, out BuildCMDV2Visitor cmd, out ConfigErrorListener configErrListener, bool testMode = false, bool isSeparateServo = false)
@@ -416,7 +417,7 @@ namespace ConfigResolver
                 else throw;
                 
             }
-            return true;
+            return configErrListener.SyntaxErrorInfo == "";
         }
 
         private static bool RunListener(int cardIndex)

@@ -24,6 +24,7 @@ namespace ConfigResolver
         {
             CheckType = type;
             cardIndex = index;
+            this.cardCommand = cardCommand;
             GetNewCMD = func;
         }
 
@@ -121,7 +122,7 @@ namespace ConfigResolver
                     }
                     else
                     {
-                        throw new Exception(propertyName[0] + "解析错误");
+                        throw new Exception(item + "解析错误");
                     }
                 }
             }

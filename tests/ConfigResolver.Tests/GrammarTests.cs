@@ -66,6 +66,9 @@ namespace ConfigResolver.Tests
             var script = "Version:2\nCardIndex = 21\nAlarm = Client.Machine.Alm\nAlarm Mapping {\n    0 ->\n}\n";
             Assert.False(RunResolver.EasyTestScriptV2(21, script, out var syntax, out _, out _));
             Assert.Equal("line 6:0 missing INT at '}'\r\n", syntax);
+            // 多余的记号：其余部分照样生成，检查仍不通过
+            Assert.False(RunResolver.EasyTestScriptV2(22, "Version:2\nCardIndex = 22\nIOState = Client.Machine.In\nIO {\n Panel {\n  bool \"Lamp\" (0))\n }\n}\n", out syntax, out _, out _));
+            Assert.StartsWith("line 6:17 extraneous input ')'", syntax);
         }
     }
 }

@@ -25,14 +25,14 @@ namespace ConfigResolver.Tests
             Assert.Equal("", syntax);
             Assert.Equal("", error);
             Assert.Contains("<cmdName:Destination_1> Client.Machine.Axes[1], AbsPos", parse);
-            Assert.Contains("<cmdName:Door Closed >, Client.Machine, In2", parse);
+            Assert.Contains("<cmdName:Door Closed>, Client.Machine, In2", parse);
             var ios = ConfigIOHelper.IOs[30];
-            Assert.Equal(new[] { "StartButton", "Lamp", "LampState", "Door Closed " }, ios.Select(p => p.IOName));
+            Assert.Equal(new[] { "StartButton", "Lamp", "LampState", "Door Closed" }, ios.Select(p => p.IOName));
             Assert.Equal(new[] { "Panel", "Sensors" }, ios.GroupName);
 
-            // 语法错误被报告出来，其余部分照样检查
-            RunResolver.EasyTestScript(31, "#CardType:Omron\nN = [0 to 1\n[Mode=Input] Client.Machine() { B() { bool Start (1, \"X0.0\") : In0 } }",
-                                       out syntax, out parse, out _);
+            // 语法错误被报告出来，检查不通过，其余部分照样检查
+            Assert.False(RunResolver.EasyTestScript(31, "#CardType:Omron\nN = [0 to 1\n[Mode=Input] Client.Machine() { B() { bool Start (1, \"X0.0\") : In0 } }",
+                                       out syntax, out parse, out _));
             Assert.StartsWith("line 3:0 missing ']'", syntax);
             Assert.Contains("<cmdName:Start>, Client.Machine, In0", parse);
         }
@@ -49,6 +49,7 @@ namespace ConfigResolver.Tests
             model.Axes[0].ServoOn = true;
             Assert.True(CommandsManager.GetValue(32, "IsServo_0", out bool servo));
             Assert.True(servo);
+            Assert.True(CommandsManager.GetValue(32, "Door Closed", out bool _));
             Assert.True(CommandsManager.HasFunc(32, "AbsoluteMove_1"));
             Assert.Equal(4, ConfigIOHelper.IOs[32].Count());
             Assert.Equal(new[] { "Load_0", "Unload_0" }, ConfigPos.ConfigPosDict[32][0].Select(p => p.Name));
@@ -64,6 +65,10 @@ namespace ConfigResolver.Tests
             var ex = Assert.Throws<Exception>(() => RunResolver.OmronInitScript(34, typeof(Model<V1>), wrong));
             Assert.Equal("控制卡类型错误", ex.Message);
             Assert.False(CommandsManager.IsCardLoaded(34));
+
+            // 语法错误：加载失败，卡不算已加载
+            Assert.False(RunResolver.OmronInitScript(39, typeof(Model<V1>), Scripts.Read("sample_v1.cfg").Replace("AxisID = [0 to 1]", "AxisID = [0 to 1")));
+            Assert.False(CommandsManager.IsCardLoaded(39));
         }
 
         [Fact]
@@ -129,6 +134,10 @@ namespace ConfigResolver.Tests
 
             // UMAC 不支持取反的 bool
             Assert.Throws<NotSupportedException>(() => RunResolver.UmacInit(41, typeof(Model<Umac>), Scripts.Temp(string.Format(PanelScript, 41)), null, null));
+            // 路径里没有的成员
+            var wrongPath = script.Replace("CardIndex = 40\nCommand = Client.Machine", "CardIndex = 49\nCommand = Client.Machin");
+            var ex = Assert.Throws<Exception>(() => RunResolver.UmacInit(49, typeof(Model<Umac>), Scripts.Temp(wrongPath), null, null));
+            Assert.Equal("Machin解析错误", ex.Message);
         }
 
         [Fact]
