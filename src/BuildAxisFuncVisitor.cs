@@ -413,6 +413,7 @@ namespace ConfigResolver
         }
         public override object VisitFunc([NotNull] CardConfigParser.FuncContext context)
         {
+            this.delayTime = 100;
             var func_name = context.STRING().GetText();
             var param_list = Visit(context.param_list());
             if (param_list is List<string>)

@@ -638,7 +638,8 @@ namespace ConfigResolver {
                     }
                 }
             }
-            catch (Exception) {
+            catch (Exception e) {
+                throw new ParserException("报警映射错误", e);
             }
             return base.VisitAlarmMapping(context);
         }

@@ -80,6 +80,8 @@ namespace ConfigResolver
 
         public bool Start()
         {
+            //仍在读旧集合的任务读完后结束
+            this.datas?.CompleteAdding();
             this.datas = new BlockingCollection<IUmacCardCMD>();
             token = new CancellationTokenSource();
             //上一个任务读的是旧的集合，停止后不能再次启动，换一个新任务

@@ -20,11 +20,13 @@ namespace ConfigResolver.DataStruct
                 if (symTab[k].IsSameType(obj))
                 {
                     symTab[k] = obj;
+                    return true;
                 }
             }
             else
             {
                 symTab.Add(k, obj);
+                return true;
             }
             
             return false;

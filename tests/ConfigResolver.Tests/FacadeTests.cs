@@ -96,7 +96,7 @@ namespace ConfigResolver.Tests
             var v1 = "#CardType:Omron\n[Mode=AxisControl] Client.Machine.Axes(0) {\n" +
                      "  StepPositive() { double Step : IncPos  PulseOnOff StepGo : IncMove_sw }\n" +
                      "  ContinuousAbsMove() { double AbsVel : Vel  double A : Acc  double D : Dec  double J : Jerk  Nop }\n" +
-                     "  AbsoluteMove() { double P : AbsPos  PulseOnOff Go (30) : AbsMove_sw }\n}\n";
+                     "  AbsoluteMove() { double P : AbsPos  PulseOnOff Go (30) : AbsMove_sw }\n  Pause() { Nop }\n}\n";
             Assert.True(RunResolver.OmronInitS(61, typeof(Model<StepAxes>), v1));
             var stepAxis = Model<StepAxes>.Client.Machine.Axes[0];
             var stepLoader = new ConfigAxisLoader(61);
@@ -107,6 +107,7 @@ namespace ConfigResolver.Tests
             // 语句的延时；卡上没有的函数
             Assert.True(stepLoader.AbsoluteTriggerDelayGet(0, out delay));
             Assert.Equal(30, delay);
+            Assert.Equal(100, CommandsManager.GetFunc(61, "Pause_0").DelayTime);
             Assert.False(stepLoader.RelativeTriggerDelayGet(0, out _));
         }
 
@@ -189,6 +190,8 @@ namespace ConfigResolver.Tests
             Assert.True(RunResolver.EasyTestScriptV2(80, Scripts.V2(80), out _, out _, out _));
             Assert.Equal(new Dictionary<string, long> { ["Alm900"] = 900, ["Alm901"] = 901, ["Alm902"] = 902 }, alarm.Alarm2ID);
             Assert.Equal(new Dictionary<string, long> { ["Wrn950"] = 950 }, alarm.Warning2ID);
+            // 区间映射出错（报警名重复）时检查不通过
+            Assert.False(RunResolver.EasyTestScriptV2(82, "Version:2\nCardIndex = 82\nAlarm = Client.Machine.Alm\nAlarm Mapping {\n    1 to 2 -> 901 to 902\n}\n", out _, out _, out _));
 
             // V1：Alarm、Warning 模块
             Scripts.ClearAlarms();

@@ -37,6 +37,16 @@ namespace ConfigResolver.Tests
         }
 
         [Fact]
+        public void SymbolTablePutReportsWhatItDid()
+        {
+            var table = new DataStruct.SymbolTable();
+            Assert.True(table.Put("AxisID", new DataStruct.Symbol("AxisID", 1, "Int32")));
+            Assert.True(table.Put("AxisID", new DataStruct.Symbol("AxisID", 2, "Int32")));
+            Assert.False(table.Put("AxisID", new DataStruct.Symbol("AxisID", "x", "String")));
+            Assert.Equal(2, table.Get("AxisID").Val);
+        }
+
+        [Fact]
         public void TagsAndSuffixesInCommandNames()
         {
             var script = "#CardType:Omron\nAxisID = [0 to 1]\nSlot = [1 to 2]\n" +
